@@ -1,0 +1,20 @@
+namespace DisplayConfigure;
+
+public class NameItem {
+  /// <summary>
+  /// _InternalID is stored in ChannelID; Type defaults to None, ChannelID to 0.
+  /// </summary>
+  public NameItem(int _ID, string _Name, TarType _Type = TarType.None, int _InternalID = 0) {
+    ID = _ID;
+    Name = _Name;
+    Type = _Type;
+    ChannelID = _InternalID;
+  }
+
+  public int ID { get; set; }
+  public string Name { get; set; }
+  public string TarExist { get; set; }
+  public TarType Type { get; set; }
+  public int ChannelID { get; set; } = 0;
+  public TARContainer Container { get; set; } = null;
+}
