@@ -1,0 +1,10 @@
+namespace DisplayConfigure
+{
+    /// <summary>
+    /// Implemented by ParATDM: a screen page calls Fun1 when its counter parameters change.
+    /// </summary>
+    public interface Interface_Counters
+    {
+        void Fun1();
+    }
+}
