@@ -150,6 +150,8 @@ namespace DisplayConfigure
         private void ExternalDevices_Load(object sender, EventArgs e)
         {
             if (this.DesignMode) return;
+            // Subscribes through the first open form, which must be an FMain, or the cast yields
+            // null.
             (Application.OpenForms[0] as FMain).OnTypeChanged += ExternalDevices_OnTypeChanged;
         }
 
@@ -219,7 +221,7 @@ namespace DisplayConfigure
             }
             bsrc.DataSource = cams;
             grid.Enabled = !IsFTDI || rgEXTPANEL_TYPE.SelectedIndex == 10;
-            rgEXTPANEL_TYPE.Enabled = rgEXTPANEL_TEMP.SelectedIndex < 10;
+            rgEXTPANEL_TEMP.Enabled = rgEXTPANEL_TYPE.SelectedIndex < 10;
 
             // The board section is parsed only when Program.IsConfTabloDevice is set. DataSave
             // always writes it.
@@ -250,6 +252,7 @@ namespace DisplayConfigure
                     }
                     else
                     {
+                        // Skips the 11 bytes after the type byte of an empty panel slot.
                         byte[] b = new byte[11];
                         ms.Read(b, 0, b.Length);
                     }
@@ -347,6 +350,7 @@ namespace DisplayConfigure
                 sb.AppendLine($@"Camera[{cnt}]={camera.Addr},{camera.Size},{camera.Compress},{(int)camera.Inputs},{camera.Period},{camera.Name}");
                 cnt++;
             }
+            // Written after the camera lines, as "type,sensor" values.
             sb.AppendLine($"ExternalDevices={(int)rgEXTPANEL_TYPE.EditValue},{(int)rgEXTPANEL_TEMP.EditValue}");
             string res = sb.ToString();
             return res;
@@ -380,6 +384,7 @@ namespace DisplayConfigure
             newCamera.Height = 16;
             // Font 2 is the "16" entry of the font lookup.
             newCamera.Font_size_style = 2;
+            // 0 постоянный вывод 1 бегущая строка
             newCamera.Effect = 0;
             newCamera.Alignment = 1;
             newCamera.Speed = 0;
@@ -403,15 +408,20 @@ namespace DisplayConfigure
 
         private void rgEXTPANEL_TYPE_SelectedIndexChanged(object sender, EventArgs e)
         {
+            // With an FTDI link the camera grid is editable only when the camera item (index 10)
+            // is selected.
             // On non-FTDI devices the camera grid stays enabled whatever panel type is chosen.
             if (IsFTDI) grid.Enabled = rgEXTPANEL_TYPE.SelectedIndex == 10;
-            rgEXTPANEL_TYPE.Enabled = rgEXTPANEL_TEMP.SelectedIndex < 10;
+            // The temperature sensor choice applies only to display types below 10.
+            rgEXTPANEL_TEMP.Enabled = rgEXTPANEL_TYPE.SelectedIndex < 10;
         }
 
         private void gv_ValidateRow(object sender, ValidateRowEventArgs e)
         {
             CameraItem ci = e.Row as CameraItem;
             if (ci == null) return;
+            // Addresses must be unique across cameras. The spin editor already limits them to
+            // 1..16, which together caps the list at 16 records.
             // ReferenceEquals excludes the row being validated, which may already be in cams. Only
             // another camera with the same address fails.
             e.Valid = !cams.Any(p => (p.Addr == ci.Addr) && (!ReferenceEquals(p, ci)));
@@ -467,9 +477,9 @@ namespace DisplayConfigure
 
                     // Frame layout is TABLO_WRITE=<password padded with spaces to 8>;<data block>.
                     // The read command carries its own ';' because it has no payload.
-                    m.strToFix("=");
+                    m.strToFix("=", 1);
                     m.strToFix(txPASS.Text.PadRight(8, ' '), 8);
-                    m.strToFix(";");
+                    m.strToFix(";", 1);
 
                     b = DataSave();
                     m.Write(b, 0, b.Length);

@@ -78,7 +78,7 @@ namespace DisplayConfigure
             this.externalDevices = new DisplayConfigure.ExternalDevices();
             this.pageConfigTKDM = new DevExpress.XtraTab.XtraTabPage();
             this.pageParamTKDM = new DevExpress.XtraTab.XtraTabPage();
-            this.paramTKDM = new DisplayConfigure.ParamTKDM();
+            this.paramTKDM = new DisplayConfigure.ParametersEditor();
             this.pageParATDM = new DevExpress.XtraTab.XtraTabPage();
             this.paramATDM = new DisplayConfigure.ParATDM();
             this.pageMessage = new DevExpress.XtraTab.XtraTabPage();
@@ -1021,7 +1021,7 @@ namespace DisplayConfigure
 
         private XtraTabPage pageParamTKDM;
         private DevExpress.XtraGrid.Views.Grid.GridView gridView1;
-        private ParamTKDM paramTKDM;
+        private ParametersEditor paramTKDM;
         private XtraTabPage pageConfigTKDM;
         private SimpleButton btnFileBadgeRead;
         private System.Windows.Forms.Label label1;

@@ -55,9 +55,12 @@ namespace DisplayConfigure
 
             var appLocation = System.Reflection.Assembly.GetExecutingAssembly().Location;
             var appPath = System.IO.Path.GetDirectoryName(appLocation);
+            // LocalPath is <exe folder>\Firmware\Release. The loader executable sits one level up,
+            // in Firmware.
             LocalPath = appPath + Path.DirectorySeparatorChar + "Firmware" + Path.DirectorySeparatorChar + "Release";
             usbFwLoaderPath = appPath + Path.DirectorySeparatorChar + "Firmware" + Path.DirectorySeparatorChar + "USBFWLoader.exe";
             fwUpdater = new FwUpdater(this.usbFwLoaderPath, this);
+            fwUpdater.ExecuteAsync();
             this.tsMenuItem_Device.Visible = false;
 
             // The loader executable is extracted from resources only when it is missing. Any write
@@ -68,6 +71,8 @@ namespace DisplayConfigure
                 CopyResource(DisplayConfigure.Properties.Resources.USBFWLoader, this.usbFwLoaderPath);
             }
 
+            // The manual open controls are hidden because devices are opened automatically after
+            // each scan.
             btnOPEN.Visible = false;
             btnCLOSE.Visible = false;
             lbDEVICES.Visible = false;
@@ -161,6 +166,7 @@ namespace DisplayConfigure
             label1.Text = "";
             this.ceAutoOpen.Checked = true;
             
+            // Polling is started by rescanCompleted, not here.
             this.timerRESCAN.Stop();           
             InitializeTimer();
         }
@@ -496,7 +502,7 @@ namespace DisplayConfigure
                         }
                         if (Program.IsATDM_STAT)
                         {
-                            statEditor1.DataLoad(file.Stat1);
+                            statEditor1.DataLoad(new[] { file.Stat1, file.Stat2, file.Stat3, file.Stat4, file.Stat5, file.Stat6, file.Stat7, file.Stat8 }.SelectMany(p => p).ToArray());
                         }
                     }
                     else
@@ -696,6 +702,7 @@ namespace DisplayConfigure
             page.SelectedTabPage = pageSCREENSHOT;
             Application.DoEvents();
 
+            // 44 × 44 pixels at 2 bytes each is 3872 bytes.
             badgeBuffer = new byte[44 * 44 * 2];
 
             odlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|BMP(*.bmp)|*.bmp";
@@ -717,7 +724,10 @@ namespace DisplayConfigure
             //Preview from local array
             if (badge != null)
             {
-                this.labBadge.Image?.Dispose();
+                // If the dialog was cancelled, badge may still be the bitmap already shown.
+                // Disposing it then would leave the label holding a disposed image, so it is
+                // disposed only when it differs.
+                if (labBadge.Image != badge) labBadge.Image?.Dispose();
                 this.labBadge.Image = badge;
             }
 
@@ -846,6 +856,8 @@ namespace DisplayConfigure
                                 
                 this.badge = badge565;
                 
+                // The previous image is disposed before the new 565 bitmap takes its place. After
+                // this, badge points to the bitmap read from the device.
                 labBadge.Image?.Dispose();
                 this.labBadge.Size = this.badge.Size;
                 this.labBadge.Image = this.badge;
@@ -863,6 +875,7 @@ namespace DisplayConfigure
             if (badge != null)
             {
                 sdlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|Raw(*.raw)|*.raw";
+                // The default name follows the spinner value, for example "Badge3.png".
                 sdlg.FileName = "Badge" + seBadge.Value + ".png";
                 if (sdlg.ShowDialog() != DialogResult.OK) return;
                 string ext = Path.GetExtension(sdlg.FileName).ToLower();
@@ -878,6 +891,8 @@ namespace DisplayConfigure
 
         byte[] swapRedBlue(byte[] buff)
         {
+            // Works in place and returns the same array. Bytes past the last full 3-byte pixel are
+            // left untouched. A 1200-byte half-line holds 400 pixels.
             for (int p = 0; p < buff.Length / 3; p++)
             {
                 int o = p * 3;
@@ -1100,7 +1115,7 @@ namespace DisplayConfigure
             }
             else
             {
-                parametersEditor.DataSave();                
+                parametersEditor.save();                
             }
 
             if (!(Program.IsTKDM || Program.IsATDM))
@@ -1255,10 +1270,11 @@ namespace DisplayConfigure
                     {
                         for (int i = 0; i < task.Result.Length; i++)
                         {
-                            int numOfSer = int.Parse(task.Result[i].Serial);
-                            // Only serials from 4000000 up to 4129999 are listed. A non-numeric
-                            // serial makes int.Parse throw.
-                            if (numOfSer >= 4000000 && numOfSer < 4130000)
+                            int currentDeviceSerial;
+                            // Only numeric serials from 4000000 to 4129999 are listed. All others
+                            // are skipped silently, which keeps the int.Parse calls in
+                            // btnOPEN_Click and below from failing.
+                            if (int.TryParse(task.Result[i].Serial, out currentDeviceSerial) && currentDeviceSerial >= 4000_000 && currentDeviceSerial < 4130_000)
                             {
                                 sDev.Append("," + task.Result[i].Serial);
                                 lbDEVICES.Items.Add(task.Result[i].Serial);                            
@@ -1301,6 +1317,8 @@ namespace DisplayConfigure
                         }
                         rgDTYPE.Enabled = true;                        
                     }
+                    // Polling restarts only after a successful scan. A faulted enumeration leaves
+                    // the timer stopped until the next manual rescan.
                     this.timerRESCAN.Start();
                 }
             }));

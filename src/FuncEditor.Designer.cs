@@ -204,6 +204,7 @@ namespace DisplayConfigure
             this.pageFunc8.Name = "pageFunc8";
             this.pageFunc8.Size = new System.Drawing.Size(700, 342);
             this.pageFunc8.TabIndex = 4;
+            this.pageFunc8.Load += new System.EventHandler(this.pageFunc8_Load);
             // 
             // FuncEditor
             // 

@@ -190,5 +190,10 @@ namespace DisplayConfigure
 
             return res.ToString();
         }
+
+        private void pageFunc8_Load(object sender, EventArgs e)
+        {
+
+        }
     }
 }

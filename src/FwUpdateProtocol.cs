@@ -4,6 +4,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using System.Collections.Generic;
 using System.Text;
+using System.Configuration;
 
 namespace DisplayConfigure
 {
@@ -34,7 +35,8 @@ namespace DisplayConfigure
             {
                 try
                 {
-                    await tcpClient.ConnectAsync("fwupdate.example", 24874);
+                    // Host and port come from the program's .config (appSettings FwUpdateHost, FwUpdatePort).
+                    await tcpClient.ConnectAsync(ConfigurationManager.AppSettings["FwUpdateHost"] ?? "fwupdate.example", int.Parse(ConfigurationManager.AppSettings["FwUpdatePort"] ?? "24874"));
                     if (tcpClient != null)
                     {
                         if (!tcpClient.Connected)

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
@@ -139,9 +140,11 @@ namespace DisplayConfigure
 
                 if (result == DialogResult.Yes)
                 { 
+                    //проверяем существует ли файл
                     var fileName = Path.Combine(latestLocalFw.filePath, latestLocalFw.fileName);
                     if (File.Exists(fileName))
                     {
+                        //проверяем наличие основного файлоаа загрузки
                         if (File.Exists(UsbFwLoaderFile))
                         {
                             if (Program.IsDeviceOpen)
@@ -162,19 +165,23 @@ namespace DisplayConfigure
                             }
                             else
                             {
+                                //ошибка обновления
                             }
                         }
                         else
                         {
+                            //Нет основного файла загрузки
                         }
                     }
                     else
                     {
+                        //файл не существует
                     }
                 }
             }
             else
             {
+                //файлов обновлений не найдено
             }
 
             return isUpdateFwWasStarted;
@@ -204,11 +211,11 @@ namespace DisplayConfigure
 
         private bool UpdateFwWithLoaderMode(bool isUpdateFwWasStarted, FirmwareHeader latestLocalFw)
         {
+            //проверяем существует ли файл
             var fileName = Path.Combine(latestLocalFw.filePath, latestLocalFw.fileName);
             if (File.Exists(fileName))
             {
-                
-
+                //проверяем наличие основного файлоаа загрузки
                 if (File.Exists(UsbFwLoaderFile))
                 {
                     var p = new Process();
@@ -223,14 +230,17 @@ namespace DisplayConfigure
                     }
                     else
                     {
+                        //ошибка обновления
                     }
                 }
                 else
                 {
+                    //Нет основного файла загрузки
                 }
             }
             else
             {
+                //файл не существует
             }
             return isUpdateFwWasStarted;
         }
@@ -245,15 +255,22 @@ namespace DisplayConfigure
             DateTime dt = new DateTime(1970, 1, 1);
             dt = dt.AddSeconds(fwFileHeader.fwDate); ;
 
-            string fwDate = dt.ToString("dd.MM.yyyy HH:mm:ss");
+            string fwDate = dt.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
 
+            /*hdr_size[1].reserv[3]*/
             byteList.AddRange(BitConverter.GetBytes((uint)(10 + fwFileHeader.fwVersion.sourceVersion.Length + fwDate.Length + fwFileHeader.fwSize) | 0x80000000));
+            /*hdr_crc_16[1]*/
             byteList.AddRange(BitConverter.GetBytes((ushort)0));
+            /*version_len[1]*/
             byteList.AddRange(BitConverter.GetBytes((ushort)fwFileHeader.fwVersion.sourceVersion.Length));
+            /*firmware_version*/
             byteList.AddRange(Encoding.ASCII.GetBytes(fwFileHeader.fwVersion.sourceVersion));
+            /*update_date_len[1]*/
             byteList.AddRange(BitConverter.GetBytes((ushort)fwDate.Length));
+            /*update_date*/
             byteList.AddRange(Encoding.ASCII.GetBytes(fwDate));
+            /*fw_bin*/
             byteList.AddRange(fwFileHeader.fwBinData);
 
             byte[] arrayFwFile = byteList.ToArray();
@@ -313,9 +330,12 @@ namespace DisplayConfigure
 
                     var LocalFWHeaders = getLocalAvailableVersions(devFwPref, type);
 
+                    //------------------------------------------------------------
                     var RemoteFwHeader = await ServerWork.getAvalebleVerOnServer(devFwPref, type, serialNumber, devFwPref);
+                    //------------------------------------------------------------
                     if (RemoteFwHeader != null)
                     {
+                        //------------------------------------------------------------
                         FirmwareHeader latestFw = null;
 
                         foreach (var lfw in LocalFWHeaders)
@@ -338,6 +358,7 @@ namespace DisplayConfigure
 
                             if (result == DialogResult.Yes)
                             {
+                                //------------------------------------------------------------
                                 if (await ServerWork.LoadFwFromServer(RemoteFwHeader, serialNumber))
                                 {
                                     //сохранение обновления
@@ -349,20 +370,27 @@ namespace DisplayConfigure
                                 else
                                 {
                                 }                               
+                                //------------------------------------------------------------
+                            }
+                            else
+                            {
+                                //! обновление прервано
                             }
                         }
                         else
                         {
+                            //обновление не нужно
                         }
+                        //------------------------------------------------------------
                     }
                     else
                     {
-                         
+                        //обновление не осуществлено. не удалось связаться с сервером.
                     }
                 }
                 catch (Exception ex)
                 {
-                    
+                    //обновление не осуществлено. 
                 }
             }  
             fwUpdateWork = false;
@@ -385,6 +413,10 @@ namespace DisplayConfigure
                         }
                     }
                 }
+            }
+            else
+            {
+                //файл не существует
             }
         }        
         private bool saveNewFwFile(FirmwareHeader fileheader)
@@ -434,15 +466,17 @@ namespace DisplayConfigure
                         {
                             var bytes = new Byte[100];
                             read.Read(bytes, 0, bytes.Length);
+                            //версия
                             Int16 verLeng = BitConverter.ToInt16(bytes, 6);
                             if (!(verLeng > 20))
                             {
+                                //дата
                                 Int16 DateLeng = BitConverter.ToInt16(bytes, 8 + verLeng);
 
                                 if (!(DateLeng > 20))
                                 {
                                     string Date = Encoding.ASCII.GetString(bytes, 10 + verLeng, DateLeng).Trim('\0');
-                                    DateTime time = DateTime.Parse(Date);
+                                    DateTime time = DateTime.ParseExact(Date, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
                                     long epoch = (long)(time - new DateTime(1970, 1, 1)).TotalSeconds;
 
                                     localFirmwareHeaders.Add(new FirmwareHeader(fwFilesPath, Encoding.ASCII.GetString(bytes, 8, verLeng), (int)read.Length - (10 + verLeng + DateLeng), type, (uint)epoch));

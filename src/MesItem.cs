@@ -13,6 +13,9 @@ namespace DisplayConfigure
         public float Scale_min { get; set; }
         public float Scale_max { get; set; }
         public int Porog { get; set; }
+        /// <summary>
+        /// Compared against Porog.
+        /// </summary>
         public int Condition { get; set; }
         public int Sound {get;set;}
         public int Reserve {get;set;}

@@ -11,10 +11,20 @@ public class NameItem {
     ChannelID = _InternalID;
   }
 
+  public NameItem(int value, string text, TarType type, decimal coef) {
+    ID = value;
+    Name = text;
+    TYPE = type;
+    // Doubles the coefficient and drops the fraction, so 2.75 gives 5 and 2.4 gives 4.
+    TT = (uint)(2 * coef);
+  }
+
   public int ID { get; set; }
   public string Name { get; set; }
   public string TarExist { get; set; }
   public TarType Type { get; set; }
   public int ChannelID { get; set; } = 0;
   public TARContainer Container { get; set; } = null;
+  public TarType TYPE { get; set; }
+  public uint TT { get; set; }
 }

@@ -40,6 +40,7 @@ namespace DisplayConfigure
   {
    InitializeComponent();
    cbTypePreobr.SelectedIndex = 0;
+   // Applies the visibility for the table type, index 0.
    cbTypePreobr_SelectedIndexChanged(null, null);
    bsFunc.DataSource = Values = new List<FuncItem>();
    label3.Visible = false;
@@ -67,6 +68,8 @@ namespace DisplayConfigure
   {
    // Must run first: the loops below index Values[i] and need exactly TARItemCount rows.
    Clear_grid();
+   // Block layout: type (2 bytes), offset (4), coeff (4), then TARItemCount Y floats,
+   // then TARItemCount X floats. DataSave must write the same order.
    // тип преобразования
    ushort type = bufferResponse[position];
    // The type field takes two bytes, matching the UInt16 written by DataSave; only its first byte
@@ -96,6 +99,8 @@ namespace DisplayConfigure
    }
    bsFunc.DataSource = null;
    bsFunc.DataSource = Values;
+   // Returns the offset just past this function's block, so the caller can read the
+   // next block from there.
    return position;
   }
   internal byte[] DataSave()
@@ -105,6 +110,8 @@ namespace DisplayConfigure
    ms.Write(BitConverter.GetBytes((UInt16)(cbTypePreobr.SelectedIndex % 2)), 0, 2);
    // Линейное преобразование
    // Коэфф.
+   // The editors show '.', so it is turned back to ',' before Convert.ToSingle, which
+   // parses with the current culture.
    ms.Write(BitConverter.GetBytes(Convert.ToSingle(teOffSet.Text.Replace(@".", @","))), 0, 4);
    ms.Write(BitConverter.GetBytes(Convert.ToSingle(teCoeff.Text.Replace(@".", @","))), 0, 4);
    // Табличное
@@ -127,6 +134,8 @@ namespace DisplayConfigure
   internal string DataSaveText(int number_func)
   {
    System.Text.StringBuilder sb = new System.Text.StringBuilder();
+   // The type is written as the raw combo index here, without the %2 used in the binary
+   // block.
    sb.AppendLine(String.Format(@"Function[{0}] type={1}", number_func, (UInt16)cbTypePreobr.SelectedIndex));
    sb.AppendLine(String.Format(@"Coeff={0}, Offset={1}", teCoeff.EditValue, teOffSet.EditValue));
    // Aggregate without a seed throws on an empty list, as Values is after construction until

@@ -87,6 +87,10 @@ namespace DisplayConfigure
 
 		private IContainer components = null;
 
+		/// <summary>
+		/// The lookup tables map stored IDs to the names shown in the grid. The IDs are what is
+		/// written to the device; list order only affects the popup.
+		/// </summary>
 		public PageMess()
 		{
 			InitializeComponent();
@@ -186,6 +190,8 @@ namespace DisplayConfigure
 
 				// Gives the device time to answer before the fixed 640-byte block is read.
 				Thread.Sleep(150);
+				// A reply shorter than the full 640-byte table is not parsed. It is logged as text
+				// instead.
 				byte[] bufferResponse = Read(640);
 
 				if (bufferResponse == null)
@@ -258,6 +264,8 @@ namespace DisplayConfigure
 				{
 					byte[] msg = Encoding.Default.GetBytes("MESSAGE_WRITE");
 					ms.Write(msg, 0, msg.Length);
+					// The header is padded to exactly 10 bytes, so the 640-byte table always
+					// starts at the same offset.
 					ms.strToFix("=0000    ;", 10, false);
 					byte[] data1 = DataSave();
 					ms.Write(data1, 0, data1.Length);
@@ -304,6 +312,8 @@ namespace DisplayConfigure
 
 			for (int n = 0; n < 8; ++n)
 			{
+				// Type_Param must have a value here. Otherwise the exception ends the write and
+				// save() logs it. Values above 255 lose their high bits in every byte cast below.
 				ms.WriteByte((byte)items[n].Type_Param);
 				// Sub_Param is split into a low byte here and a high byte in the reserve slot at
 				// the end of the record, e.g. 300 becomes 44 and 1. Values above 65535 lose their
@@ -322,6 +332,7 @@ namespace DisplayConfigure
 				ms.WriteByte((byte)items[n].Sound  );
 				ms.WriteByte((byte)(items[n].Sub_Param / 256));
 
+				// An empty message is sent as 64 zero bytes.
 				if (string.IsNullOrEmpty(items[n].Message))
 					ms.Write(new byte[64], 0, 64);
 				else
@@ -330,6 +341,9 @@ namespace DisplayConfigure
 			return ms.ToArray();
 		}
 
+		/// <summary>
+		/// Text export of the same eight rows, padding the list first just as DataSave does.
+		/// </summary>
 		internal string DataSaveText()
 		{
 			if (items == null)
@@ -341,6 +355,8 @@ namespace DisplayConfigure
 			System.Text.StringBuilder sb1 = new System.Text.StringBuilder();
 			for (int n = 0; n < 8; ++n)
 			{
+				// Each row spans two lines: the numeric fields, then the message text, which may
+				// itself contain line breaks.
 				sb1.AppendLine(string.Format("Message[{0}]={1},{2},{3},{4},{5},{6},{7},{8},{9},{10}," + Environment.NewLine + "{11}",
 				n,
 				items[n].Type_Param.GetValueOrDefault(),
@@ -358,6 +374,10 @@ namespace DisplayConfigure
 			return sb1.ToString();
 		}
 
+		/// <summary>
+		/// Resets all eight rows to parameter 0 (ParmEmpty) with Type_Design 42, an ID that
+		/// repType_Design lists.
+		/// </summary>
 		public void Clear_grid()
 		{
 			items.Clear();
@@ -373,6 +393,10 @@ namespace DisplayConfigure
 			bsMess.DataSource = items;
 		}
 
+		/// <summary>
+		/// Replaces the table with the Def_Messages sample rows, then rebinds so the grid sees the
+		/// change.
+		/// </summary>
 		public void Set_page_def()
 		{
 			items.Clear();

@@ -65,6 +65,9 @@ namespace DisplayConfigure
             page_4.Init();
         }
 
+        /// <summary>
+        /// Copies the ten spin editors into coefs10 in order; ParmLoad is the reverse.
+        /// </summary>
         public void ParmSave()
         {
             coefs10[0] = (float)se1.Value;
@@ -99,6 +102,7 @@ namespace DisplayConfigure
         /// </summary>
         internal void Counters_Update()
         {
+            // Any index outside 0–3 leaves b false and disables the counters group.
             bool b = false;
             switch (xtPageControl.SelectedTabPageIndex)
             {
@@ -117,6 +121,7 @@ namespace DisplayConfigure
         /// </summary>
         internal void DataLoad(byte[] bufferResponse)
         {
+            // переданные 4 массива по 8 параметров (32 параметра)
             page_1.DataLoad(bufferResponse, 0, this);
             page_2.DataLoad(bufferResponse.Skip(PARAM_CONF_SIZE * PARAM_PAGE_MAX).ToArray(), 1, this);
             page_3.DataLoad(bufferResponse.Skip(PARAM_CONF_SIZE * PARAM_PAGE_MAX * 2).ToArray(), 2, this);
@@ -126,6 +131,8 @@ namespace DisplayConfigure
             MemoryStream ms = new MemoryStream(bufferResponse.Skip(PARAM_CONF_SIZE * PARAM_PAGE_MAX * 4).ToArray());
             try
             {
+                // If a read throws, the message is logged and the remaining coefficients keep
+                // their previous values.
                 for (int i = 0; i < COUNTERS_MAX; i++)
                 {
                     // A new zeroed array on each pass, so a short read leaves 0.0f, not the
@@ -139,8 +146,11 @@ namespace DisplayConfigure
                 }
             }
             catch (Exception ex) { log(Strings.FormatResponse, ex.Message); }
+            // Casting a NaN or infinite float to decimal throws OverflowException. That ends this
+            // method before the extra blocks are loaded, and the caller only logs it.
             ParmLoad();
 
+            // доп педаметры - новый функционал
             // 1504 + 40 = 1544, where the extra blocks begin. Each screen's extra blocks take 16 ×
             // 8 = 128 bytes.
             int skip = PARAM_CONF_SIZE * PARAM_PAGE_MAX * 4 + 4 * COUNTERS_MAX;
@@ -301,12 +311,14 @@ namespace DisplayConfigure
             }
         }
 
+        // обновлять при переходе на страницу, для сохранения изменений
         private void xtPageControl_Click(object sender, EventArgs e) => Counters_Update();
 
         private void ceExtMode_CheckedChanged(object sender, EventArgs e)
         {
         }
 
+        // используется для обновления состояния элементов DUT - счетчиков
         public void Fun1() => Counters_Update();
 
         /// <summary>

@@ -234,6 +234,7 @@ namespace DisplayConfigure
 
             repTYPE.DataSource = ParamDictionary;
            
+            // The grid always starts with MAX (12) rows, one per display slot.
             for (int i = 0; i < MAX; i++)
                 items.Add(new ParamItem());
             grid.DataSource = items;
@@ -278,6 +279,7 @@ namespace DisplayConfigure
 
             // если есть счетчик - разрешить ввод коэффициентов
 
+            // Only rows with a value count, so null rows never enable an editor.
             var o = items.Where(p => p.Value.HasValue).ToArray();
             // IDs 41..58 are counter readings; the group is enabled if any slot shows one.
             gcCOUNTERS.Enabled = o.Any(p => 41 <= p.Value && p.Value <= 58);
@@ -390,6 +392,9 @@ namespace DisplayConfigure
         internal void DataLoad(byte[] bufferResponse)
         {
             var r = new MemoryStream(bufferResponse);
+            // A new list replaces the bound one, so the grid must be rebound afterwards.
+            // gridRebind at the end does this and also refreshes which counter editors are
+            // enabled.
             items = new List<ParamItem>();
             // Считаем 12 имен параметров
             for (int i = 0; i < MAX; i++)
@@ -415,6 +420,7 @@ namespace DisplayConfigure
                     r.Read(dat, 0, 4);
                     // A value whose first two bytes are 0xFF counts as no coefficient and loads as
                     // 0.
+                    // Four 0xFF bytes would otherwise decode as NaN.
                     bool b = dat[0] == 0xFF && dat[1] == 0xFF;
                     // Bytes are taken in machine order, which is little-endian on Windows, the
                     // same order DataSave writes.
@@ -458,6 +464,8 @@ namespace DisplayConfigure
                 }
                 else if (items[i].Value is int w && w < 0)
                 {
+                    // Empty slot: a space as the first label byte, ten zero bytes, then parameter
+                    // byte 0.
                     r.WriteByte(32);
                     r.Write(new byte[10], 0, 10);
                     r.WriteByte(0);
@@ -467,6 +475,8 @@ namespace DisplayConfigure
             } // for i
 
             // Записываем коэффициенты 32-бит float
+            // Eight 4-byte floats in machine byte order, the same order BitConverter.ToSingle uses
+            // in DataLoad.
             for (int i = 0; i < 8; i++)
             {
                 // Four bytes per value, so 8*4 = 32 bytes close the block.

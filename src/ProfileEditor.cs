@@ -23,6 +23,8 @@ namespace DisplayConfigure {
         public ProfileEditor() {
             InitializeComponent();
 
+            // In design mode the constructor stops here, so ControlAbonent and ControlPhone stay
+            // null. The property setters below check for that.
             if (this.DesignMode)
                 return;
 
@@ -35,6 +37,8 @@ namespace DisplayConfigure {
 
 
             var s = 1;
+            // Recipient labels are numbered from 1, while the editors' Tag values and array
+            // indexes start at 0.
             foreach (var a in new LabelControl[] { labABO_1, labABO_2, labABO_3, labABO_4 }) {
                 a.Text = Strings.Recepient + ' ' + (s++).ToString() + ":";
             }
@@ -101,6 +105,8 @@ namespace DisplayConfigure {
         /// Перезагрузить данные из аккумулятора Item в элементы управления
         /// </summary>
         internal void Rebind() {
+            // Setting EditValue raises EditValueChanged, which writes the editor's text back into
+            // the same slot.
             for (var i = 0; i < Item.Abonents.Length; i++)
                 ControlAbonent[i].EditValue = Item.Abonents[i];
             for (var i = 0; i < Item.Phones.Length; i++)
@@ -142,6 +148,8 @@ namespace DisplayConfigure {
         /// </summary>
         private void txAB_0_EditValueChanged(object sender, EventArgs e) {
             var te = sender as TextEdit;
+            // Tag holds the slot index, 0 to 3, and must match the editor's position in
+            // ControlAbonent and ControlPhone.
             var n = int.Parse(te.Tag.ToString());
             Item.Abonents[n] = te.Text;
         }
@@ -252,6 +260,9 @@ namespace DisplayConfigure {
             }
             set {
                 _IsReadOnly = value;
+                // This switch covers the subject, message and answer grids and the subject clear
+                // button. Recipients, phones and the answer clear button are handled by
+                // IsReadOnlyData.
                 bool b;
                 var bebo = gvSUBJ.OptionsBehavior;
                 var bebm = gvMSG.OptionsBehavior;
@@ -341,6 +352,8 @@ namespace DisplayConfigure {
             Item.Chapters[n] = o;
             Item.Chapters[i] = b;
 
+            // The old row is refreshed before focus moves, and the new row is refreshed after, so
+            // both swapped rows are redrawn.
             gvSUBJ.RefreshRow(gvSUBJ.FocusedRowHandle);
             // Focus follows the moved item, so repeated clicks keep moving the same entry.
             gvSUBJ.RefreshRow(gvSUBJ.FocusedRowHandle = gvSUBJ.GetRowHandle(n));

@@ -23,6 +23,7 @@ public partial class ScalesEditor : BaseControl {
     lkpSEL.Properties.NullText = Strings.NotSelected;
     editors = new[] { sensorEditor1, sensorEditor2, sensorEditor3, sensorEditor4 };
     var i = 1;
+    // Gives the titles Chart 1 to Chart 4, replacing the designer texts.
     foreach (var page in new[] { pageSCALE_1, pageSCALE_2, pageSCALE_3, pageSCALE_4 }) page.Text = $"{Strings.Chart} {i++}";
   }
 
@@ -181,8 +182,11 @@ public partial class ScalesEditor : BaseControl {
     try {
       if (Program.LogDetailed) log(FMain.SEPARATOR);
       log(Strings.ReadScales, index + 1, 4);
+      // Purging first keeps stale input from being read as this reply.
       Driver.Purge(Device);
+      // For index 0 this sends "SCALE_READ_1;".
       var written = Write(Encoding.Default.GetBytes(string.Format(CMD_SCALE_READ, index + 1)));
+      // This wait gives the device time to start answering before Read.
       Thread.Sleep(150);
       var length = Program.IsOLDDevice
         ? DATA_LENGTH_OLD
@@ -227,12 +231,17 @@ public partial class ScalesEditor : BaseControl {
       log(Strings.WriteScale, index + 1, 4);
       Driver.Purge(Device);
       using var ms = new System.IO.MemoryStream();
+      // For index 0 this gives "SCALE_WRITE_1" with no semicolon. The "=" and ";"
+      // follow below.
       var full = Encoding.Default.GetBytes(string.Format(CMD_SCALE_WRITE, index + 1));
       ms.Write(full, 0, full.Length);
       if (Program.IsATDM_MESS) {
+        // This fixed 10-character block goes in place of "=", the password and
+        // ";".
         ms.strToFix("=0000    ;", 10);
       } else {
         ms.strToFix("=", 1);
+        // The password is padded with spaces to 8 characters.
         ms.strToFix(txPASS.Text.PadRight(8, ' '), 8);
         ms.strToFix(";", 1);
       }

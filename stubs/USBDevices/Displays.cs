@@ -123,7 +123,8 @@ namespace USBDevices
             {
                 case "PROFILE": return new byte[1436];
                 case "SCALE": return new byte[old ? 326 : 1654];
-                case "PARAM": return model == "ATDM" ? new byte[ver < 111 ? 1544 : 2056] : model == "TKDM" ? null : new byte[176];
+                case "PARAM": return model == "ATDM" ? new byte[ver < 111 ? 1544 : 2056] : new byte[176];
+                case "CONFIG": return new byte[1];
                 case "TABLO": return new byte[570];
                 case "MESSAGE": return new byte[640];
                 case "STATUSES": return new byte[4048];
