@@ -139,9 +139,12 @@ namespace DisplayConfigure
             meLOG.Text = "";
             profilesEditor.Rebind();
             // The designer value is 0. Changing it to 1 runs rgDTYPE_SelectedIndexChanged, which
-            // selects the AG driver and starts the first rescan. That rescan restarts timerRESCAN
-            // even though it is stopped below.
-            rgDTYPE.EditValue = 1;
+            // selects the AG driver and starts the first rescan. It is posted to run once the
+            // window is made: under Mono Load runs while it is being made, when Invoke does not
+            // yet marshal, so rescanCompleted would open the display and start timerRESCAN on the
+            // pool thread, where the timer never ticks. That rescan starts timerRESCAN, which is
+            // stopped below until then.
+            BeginInvoke(new Action(() => rgDTYPE.EditValue = 1));
 
             tsmiMENU_FILE.Text = Strings.MenuFile;
             tsiNEW.Text = Strings.FileNew;
