@@ -234,8 +234,9 @@ namespace DisplayConfigure
 
             repTYPE.DataSource = ParamDictionary;
            
-            // The grid always starts with MAX (12) rows, one per display slot.
-            for (int i = 0; i < MAX; i++)
+            // The grid always starts with MAX (12) rows, one per display slot. Load comes when the
+            // page is first shown, which may be after a read has filled them.
+            for (int i = items.Count; i < MAX; i++)
                 items.Add(new ParamItem());
             grid.DataSource = items;
             ParmLoad();
