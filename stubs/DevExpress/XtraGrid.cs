@@ -126,11 +126,14 @@ namespace DevExpress.XtraGrid.Columns
     public class GridColumn
     {
         string caption;
+        bool visible;
         internal DataGridViewColumn Col;
+        /// <summary>Tells the view to show its columns again when Visible changes.</summary>
+        internal Action Changed;
         public string Caption { get => caption; set { caption = value; if (Col != null) Col.HeaderText = value; } }
         public string FieldName { get; set; }
         public string Name { get; set; }
-        public bool Visible { get; set; }
+        public bool Visible { get => visible; set { if (visible == value) return; visible = value; Changed?.Invoke(); } }
         public int VisibleIndex { get; set; } = -1;
         public int Width { get; set; } = 75;
         public int MinWidth { get; set; }
@@ -297,7 +300,10 @@ namespace DevExpress.XtraGrid.Views.Grid
         public DevExpress.Export.PasteMode PasteMode { get; set; }
     }
 
-    public class GridColumnCollection : OwnedCollection<GridColumn> { }
+    public class GridColumnCollection : OwnedCollection<GridColumn>
+    {
+        protected override void OnChanged() { foreach (var c in this) c.Changed = Changed; base.OnChanged(); }
+    }
 
     public class GridView : BaseView
     {
