@@ -153,6 +153,8 @@ namespace DisplayConfigure
             // Subscribes through the first open form, which must be an FMain, or the cast yields
             // null.
             (Application.OpenForms[0] as FMain).OnTypeChanged += ExternalDevices_OnTypeChanged;
+            // The page loads when first shown, maybe after the driver was chosen: apply it now.
+            ExternalDevices_OnTypeChanged(IsFTDI);
         }
 
         /// <summary>
@@ -210,7 +212,8 @@ namespace DisplayConfigure
                     camera.Inputs = (BitFlags)BitConverter.ToInt32(b, 0);
                     b = new byte[22];
                     ms.Read(b, 0, 22);
-                    camera.Name = (enc.GetString(b) ?? "").Trim();
+                    // The zero bytes that pad the name go too (Trim() keeps them).
+                    camera.Name = (enc.GetString(b) ?? "").Trim('\0').Trim();
                     cams.Add(camera);
                 }
                 else
