@@ -244,8 +244,9 @@ namespace DisplayConfigure
 				// with Reserve 1 gives 300; Reserve itself keeps the raw byte.
 				mess.Sub_Param += mess.Reserve * 256;
 				ms.Read(b4, 0, 64);
-				// Text is decoded as code page 1251 whatever the system's default code page is.
-				mess.Message = ee19.GetString(b4).Trim();
+				// Text is decoded as code page 1251 whatever the system's default code page is. The
+				// zero bytes that pad it go too (Trim() keeps them).
+				mess.Message = ee19.GetString(b4).Trim('\0').Trim();
 				items.Add(mess);
 			}
 			bsMess.DataSource = null;

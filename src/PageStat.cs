@@ -101,7 +101,8 @@ namespace DisplayConfigure
             // Skips the header; tmp is reused and the next read overwrites it.
             ms.Read(tmp, 0, 4);
             ms.Read(tmp, 0, STATUS_DESC_LEN);
-            string descr_group = (enc.GetString(tmp) ?? "").Trim();
+            // The zero bytes that pad a name go too (Trim() keeps them).
+            string descr_group = (enc.GetString(tmp) ?? "").Trim('\0').Trim();
             teDescrGroupe.Text = descr_group;
             for (int i = 0; i < STATUSES_IN_GROUPE; i++)
             {
@@ -115,7 +116,7 @@ namespace DisplayConfigure
                 // BitConverter uses host byte order, the same order DataSave writes.
                 new_st.DelayAlarm = BitConverter.ToInt32(tmp, 0);
                 ms.Read(tmp, 0, STATUS_DESC_LEN);
-                new_st.DescrStatus = (enc.GetString(tmp) ?? "").Trim();
+                new_st.DescrStatus = (enc.GetString(tmp) ?? "").Trim('\0').Trim();
                 st.Add(new_st);
             }
             // Clearing first makes the binding source rebind, since st is the same list instance.
