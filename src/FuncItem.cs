@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 
 namespace DisplayConfigure
@@ -34,10 +35,10 @@ namespace DisplayConfigure
             }
             set
             {
-                // Dots become commas before parsing with the current culture. Empty or unparsable
-                // text stores NaN.
-                value = value.Replace(".", ",");
-                if (!Single.TryParse(value, out Y))
+                // Commas become dots before parsing with the invariant culture, so either is the
+                // decimal point whatever the system's culture. Empty or unparsable text stores NaN.
+                value = value.Replace(",", ".");
+                if (!Single.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out Y))
                 {
                     Y = Single.NaN;
                 }
@@ -66,8 +67,8 @@ namespace DisplayConfigure
             set
             {
                 // Same parsing rule as D_Y: NaN when the text cannot be parsed.
-                value = value.Replace(".", ",");
-                if (!Single.TryParse(value, out X))
+                value = value.Replace(",", ".");
+                if (!Single.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out X))
                 {
                     X = Single.NaN;
                 }

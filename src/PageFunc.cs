@@ -110,10 +110,10 @@ namespace DisplayConfigure
    ms.Write(BitConverter.GetBytes((UInt16)(cbTypePreobr.SelectedIndex % 2)), 0, 2);
    // Линейное преобразование
    // Коэфф.
-   // The editors show '.', so it is turned back to ',' before Convert.ToSingle, which
-   // parses with the current culture.
-   ms.Write(BitConverter.GetBytes(Convert.ToSingle(teOffSet.Text.Replace(@".", @","))), 0, 4);
-   ms.Write(BitConverter.GetBytes(Convert.ToSingle(teCoeff.Text.Replace(@".", @","))), 0, 4);
+   // The editors show '.', which Convert.ToSingle takes with the invariant culture, whatever the
+   // system's culture.
+   ms.Write(BitConverter.GetBytes(Convert.ToSingle(teOffSet.Text.Replace(@",", @"."), System.Globalization.CultureInfo.InvariantCulture)), 0, 4);
+   ms.Write(BitConverter.GetBytes(Convert.ToSingle(teCoeff.Text.Replace(@",", @"."), System.Globalization.CultureInfo.InvariantCulture)), 0, 4);
    // Табличное
    FuncItem[] items = Values.ToArray();
    // Y values go before X values, the same order DataLoad reads them.
