@@ -262,7 +262,8 @@ namespace DisplayConfigure
                 }
                 bsConf.DataSource = tabs;
 
-                // The board grid is shown only when panel type 3 comes back from the unit.
+                // The board grid is shown only when panel type 3 comes back from the unit. It starts
+                // hidden, so a display without boards (before 5.30) never shows it.
                 if (rgEXTPANEL_TYPE.SelectedIndex == 3) gridConf.Visible = true;
                 else gridConf.Visible = false;
             }
@@ -924,6 +925,7 @@ namespace DisplayConfigure
             this.repSpinEditSpeed});
             this.gridConf.Size = new System.Drawing.Size(513, 278);
             this.gridConf.TabIndex = 34;
+            this.gridConf.Visible = false;
             this.gridConf.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
             this.gvc});
             // 

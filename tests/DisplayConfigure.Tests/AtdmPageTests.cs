@@ -159,5 +159,63 @@ namespace DisplayConfigure.Tests
                 });
             }
         }
+
+        [Fact]
+        public void TemplateDropsTheCounterAndParameterFunctionsAreKept()
+        {
+            using (var app = new App(Atdm))
+            {
+                var par = app.Get<ParATDM>("paramATDM");
+                var screen4 = App.Get<PageATDM>(par, "page_4");
+                var counters = App.Get<GroupControl>(par, "gcCOUNTERS_ATDM");
+                Show(app, "page", "pageParATDM");
+                Show(app, "xtPageControl", "page_par_4", par);
+                app.Click("xtPageControl_Click", par);
+                var gvPar = App.Get<GridView>(screen4, "gvPar");
+                Call(app, screen4, "gvPar_CellValueChanging", gvPar, new CellValueChangedEventArgs(0, App.Get<DevExpress.XtraGrid.Columns.GridColumn>(screen4, "gType_Param"), 41));
+                Assert.True(app.Do(() => counters.Enabled));
+                app.Do(() => App.Get<ComboBox>(par, "cbWidgets").SelectedIndex = 7);   // medium status + 3 lines
+                Assert.False(app.Do(() => counters.Enabled));
+                app.Do(() =>
+                {
+                    Assert.Equal(new[] { 6, 4, 4, 4, 0 }, screen4.items.Take(5).Select(p => p.Type_Design));
+                    screen4.items[7].Function = 3;
+                });
+
+                WriteAndReadBack(app);
+
+                Assert.Equal(3, app.Do(() => screen4.items[7].Function));
+                Assert.Contains("Param[3][7]=0,0,3,", app.Do(() => par.DataSaveText()));
+            }
+        }
+
+        [Fact]
+        public void FunctionInputTakesNumbersOnly()
+        {
+            using (var app = new App(Atdm))
+            {
+                var f = App.Get<PageFunc>(app.Get<FuncEditor>("funcEditor1"), "pageFunc1");
+                Show(app, "page", "pageFunc");
+                string Typed(string handler, string keys) => new string(keys.Where(c =>
+                {
+                    var e = new KeyPressEventArgs(c);
+                    Call(app, f, handler, null, e);
+                    return !e.Handled;
+                }).ToArray());
+                Assert.Equal("-1,5.\b", Typed("repItFloat_KeyPress", "-1,5.x\bе "));
+                Assert.Equal("25", Typed("teCoeff_KeyPress", "2a5"));
+                app.Do(() =>
+                {
+                    var row = (FuncItem)f.gv.GetRow(0);
+                    row.D_Y = "1e";
+                    Assert.Equal("", row.D_Y);
+                    var type = App.Get<ComboBox>(f, "cbTypePreobr");
+                    type.SelectedIndex = 1;
+                    Assert.Equal((true, false), (App.Get<Control>(f, "gbLinear").Visible, f.grid.Visible));
+                    type.SelectedIndex = 0;
+                    Assert.Equal((false, true), (App.Get<Control>(f, "gbLinear").Visible, f.grid.Visible));
+                });
+            }
+        }
     }
 }
