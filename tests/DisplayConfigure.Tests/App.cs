@@ -42,7 +42,7 @@ namespace DisplayConfigure.Tests
 
             thread = new Thread(() =>
             {
-                try { typeof(Program).GetMethod("Main", Any).Invoke(null, null); }
+                try { marshal = PostHere(); typeof(Program).GetMethod("Main", Any).Invoke(null, null); }
                 catch (Exception e) { failure = e; }
             });
             thread.SetApartmentState(ApartmentState.STA);
@@ -53,7 +53,38 @@ namespace DisplayConfigure.Tests
             // FMain_Load ends by naming the menu items.
             WaitFor(() => Do(() => Get<ToolStripMenuItem>("tsiNEW").Text == Strings.FileNew));
             if (displays != "")
+            {
                 WaitForLog(Strings.Completed);
+                // The log shows it from inside the open (log runs DoEvents): wait until the open
+                // has returned, when rescanCompleted starts the polling again.
+                WaitFor(() => Do(() => Get<System.Windows.Forms.Timer>("timerRESCAN").Enabled));
+            }
+        }
+
+        /// <summary>
+        /// Mono's WindowsFormsSynchronizationContext posts the continuations of every await to one
+        /// control, made on the first thread that ran a window: each App's thread takes it over,
+        /// as the one UI thread of a program run has it.
+        /// </summary>
+        static Control PostHere()
+        {
+            var control = new Control();
+            control.CreateControl();
+            var field = typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic);
+            System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+            field?.SetValue(null, control);
+            return control;
+        }
+
+        /// <summary>A control on the App's thread, that outlives the main window.</summary>
+        Control marshal;
+
+        static void PostQuit(Control control)
+        {
+            var forms = typeof(Control).Assembly;
+            var msg = forms.GetType("System.Windows.Forms.Msg");
+            var post = forms.GetType("System.Windows.Forms.XplatUI")?.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null, new[] { typeof(IntPtr), msg, typeof(IntPtr), typeof(IntPtr) }, null);
+            post?.Invoke(null, new object[] { control.Handle, Enum.ToObject(msg, 0x12), IntPtr.Zero, IntPtr.Zero });
         }
 
         public T Get<T>(string name) => (T)(Main.GetType().GetField(name, Any)?.GetValue(Main)
@@ -128,7 +159,11 @@ namespace DisplayConfigure.Tests
             if (thread.IsAlive)
             {
                 try { Do(() => Main.Close()); } catch (Exception) { }
-                thread.Join(10000);
+                // Closed inside one of the program's DoEvents (log), the window is gone before
+                // Mono's loop looks for it, and the quit goes to the first App's thread: the quit
+                // is posted to this App's thread.
+                for (int i = 0; i < 20 && !thread.Join(500); i++)
+                    PostQuit(marshal);
             }
         }
     }
