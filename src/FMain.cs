@@ -822,7 +822,7 @@ namespace DisplayConfigure
                 log(SEPARATOR);
                 log("Read badge {0}", badgeN);
                 driver.Purge(device);
-                badge565 = (new Bitmap(44, 44, PixelFormat.Format16bppRgb565));
+                badge565 = (new Bitmap(44, 44, PixelFormat.Format24bppRgb));
                 Application.DoEvents();                
                 badgeBuffer = new byte[44 * 44 * 2];
                 driver.Write(device, Encoding.Default.GetBytes($"BADGE_READ_{badgeN.ToString("D2")}"));
@@ -839,8 +839,8 @@ namespace DisplayConfigure
                 if (rbuff != null) Array.Copy(rbuff, 0, badgeBuffer, 0, 44 * 44 * 2);
                 if (Program.LogDetailed) log("Badge #{0} read", badgeN);
 
-                // The device sends each pixel high byte first, but Format16bppRgb565 is
-                // little-endian in memory, so every byte pair is exchanged. This is the mirror of
+                // The device sends each pixel high byte first, but the pixels are taken
+                // little-endian below, so every byte pair is exchanged. This is the mirror of
                 // the packing in butSaveBudge_Click.
                 for (int i = 0; i < 44*44; i++)
                 {
@@ -851,11 +851,14 @@ namespace DisplayConfigure
                 }
                                 
 
-                // 44 pixels × 2 bytes = 88 bytes per row, a multiple of 4, so the GDI+ stride
-                // matches the packed buffer. All 3872 bytes can be copied at once.
-                var bitmapData = badge565.LockBits(new Rectangle(0, 0, 44, 44),ImageLockMode.ReadWrite, PixelFormat.Format16bppRgb565);
-                System.Runtime.InteropServices.Marshal.Copy(badgeBuffer, 0, bitmapData.Scan0, 44 * 44 * 2);
-                badge565.UnlockBits(bitmapData);
+                // Mono's GDI+ can neither lock nor draw a Format16bppRgb565 bitmap, so each RGB565
+                // pixel is widened into the 24-bit one, its top bits repeated into the low bits as
+                // GDI+ does: F8 00 gives pure red (255,0,0), FF FF white.
+                for (int i = 0; i < 44 * 44; i++)
+                {
+                    int c = badgeBuffer[i * 2] | badgeBuffer[i * 2 + 1] << 8;
+                    badge565.SetPixel(i % 44, i / 44, Color.FromArgb((c >> 8 & 0xF8) | c >> 13, (c >> 3 & 0xFC) | (c >> 9 & 3), (c << 3 & 0xF8) | (c >> 2 & 7)));
+                }
                                 
                 this.badge = badge565;
                 
