@@ -708,6 +708,8 @@ namespace DisplayConfigure
             // 44 × 44 pixels at 2 bytes each is 3872 bytes.
             badgeBuffer = new byte[44 * 44 * 2];
 
+            // A dialog of its own: the File menu's dialog would keep the picture types.
+            var odlg = new OpenFileDialog();
             odlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|BMP(*.bmp)|*.bmp";
 
             if (odlg.ShowDialog() == DialogResult.OK)
@@ -880,6 +882,9 @@ namespace DisplayConfigure
         {
             if (badge != null)
             {
+                // A dialog of its own: the File menu's dialog would keep the picture types and
+                // name, and a configuration saved as "conf" would become conf.png.
+                var sdlg = new SaveFileDialog();
                 sdlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|Raw(*.raw)|*.raw";
                 // The default name follows the spinner value, for example "Badge3.png".
                 sdlg.FileName = "Badge" + seBadge.Value + ".png";
@@ -1027,6 +1032,8 @@ namespace DisplayConfigure
 
         private void btnSAVE_AS_Click(object sender, EventArgs e)
         {
+            // A dialog of its own, as in sbSaveToFile_Click.
+            var sdlg = new SaveFileDialog();
             sdlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|Raw(*.raw)|*.raw";
             sdlg.FileName = DateTime.Now.ToString("yyyyMMdd_HHmm") + ".png";
             if (sdlg.ShowDialog() != DialogResult.OK) return;

@@ -123,14 +123,15 @@ namespace DisplayConfigure.Tests
         /// Answers the next dialog that the program opens (a message box or a file dialog) from a
         /// timer on the UI thread, since the handler that opens it waits for it there.
         /// </summary>
-        public void Answer(Action<Form> answer)
+        /// <param name="which">Which dialog to answer (any by default): the program may open one after another.</param>
+        public void Answer(Action<Form> answer, Func<Form, bool> which = null)
         {
             Do(() =>
             {
                 var timer = new System.Windows.Forms.Timer { Interval = 100 };
                 timer.Tick += (s, e) =>
                 {
-                    var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Main && f.Visible);
+                    var dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Main && f.Visible && (which == null || which(f)));
                     if (dialog == null) return;
                     timer.Dispose();
                     answer(dialog);
@@ -149,7 +150,14 @@ namespace DisplayConfigure.Tests
         public void AnswerCancel() => Answer(dialog => Controls(dialog).OfType<Button>().First(b => b.Text == "Cancel").PerformClick());
 
         /// <summary>Presses the message box's button with this caption (Yes, No, OK).</summary>
-        public void AnswerMessage(string button) => Answer(dialog => Controls(dialog).OfType<Button>().First(b => b.Text == button).PerformClick());
+        public void AnswerMessage(string button) => Answer(dialog =>
+        {
+            Message = dialog.GetType().GetField("msgbox_text", Any)?.GetValue(dialog) as string;
+            Controls(dialog).OfType<Button>().First(b => b.Text == button).PerformClick();
+        }, dialog => Controls(dialog).OfType<Button>().Any(b => b.Text == button));
+
+        /// <summary>The text of the last message box that AnswerMessage answered (Mono's message box).</summary>
+        public string Message { get; private set; }
 
         static System.Collections.Generic.IEnumerable<Control> Controls(Control parent) =>
             parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
