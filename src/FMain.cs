@@ -824,7 +824,7 @@ namespace DisplayConfigure
                 log(SEPARATOR);
                 log("Read badge {0}", badgeN);
                 driver.Purge(device);
-                badge565 = (new Bitmap(44, 44, PixelFormat.Format24bppRgb));
+                badge565 = (new Bitmap(44, 44, PixelFormat.Format32bppArgb));
                 Application.DoEvents();                
                 badgeBuffer = new byte[44 * 44 * 2];
                 driver.Write(device, Encoding.Default.GetBytes($"BADGE_READ_{badgeN.ToString("D2")}"));
@@ -853,9 +853,9 @@ namespace DisplayConfigure
                 }
                                 
 
-                // Mono's GDI+ can neither lock nor draw a Format16bppRgb565 bitmap, so each RGB565
-                // pixel is widened into the 24-bit one, its top bits repeated into the low bits as
-                // GDI+ does: F8 00 gives pure red (255,0,0), FF FF white.
+                // Mono's GDI+ can neither lock nor draw a Format16bppRgb565 bitmap (and Mono's label
+                // shows no 24-bit one), so each RGB565 pixel is widened into the 32-bit one, its top
+                // bits repeated into the low bits as GDI+ does: F8 00 gives pure red, FF FF white.
                 for (int i = 0; i < 44 * 44; i++)
                 {
                     int c = badgeBuffer[i * 2] | badgeBuffer[i * 2 + 1] << 8;

@@ -111,7 +111,16 @@ namespace DisplayConfigure.Tests
                 Press(app, "butLoadBudge");
                 var read = app.Do(() => Pixels(app.Get<Bitmap>("badge")));
                 Assert.True(read.Zip(loaded, Same565).All(p => p));
-                Assert.Same(app.Get<Bitmap>("badge"), app.Do(() => app.Get<Label>("labBadge").Image));
+                // The label shows it on the screen.
+                var shown = app.Do(() =>
+                {
+                    var label = app.Get<Label>("labBadge");
+                    label.Refresh();
+                    var b = new Bitmap(label.Width, label.Height);
+                    using (var g = Graphics.FromImage(b)) g.CopyFromScreen(label.PointToScreen(Point.Empty), Point.Empty, label.Size);
+                    return b;
+                });
+                Assert.Equal(read.Select(c => c.ToArgb()), Pixels(shown).Select(c => c.ToArgb()));
 
                 app.AnswerFile(saved);
                 Press(app, "sbSaveToFile");
