@@ -648,6 +648,7 @@ namespace DisplayConfigure
             profilesEditor.Clear();
             scalesEditor.Clear();
             parametersEditor.Clear();
+            externalDevices.Clear();
             Text = Application.ProductName;
         }
 
