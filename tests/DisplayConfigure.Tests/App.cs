@@ -53,12 +53,10 @@ namespace DisplayConfigure.Tests
             // FMain_Load ends by naming the menu items.
             WaitFor(() => Do(() => Get<ToolStripMenuItem>("tsiNEW").Text == Strings.FileNew));
             if (displays != "")
-            {
                 WaitForLog(Strings.Completed);
-                // The log shows it from inside the open (log runs DoEvents): wait until the open
-                // has returned, when rescanCompleted starts the polling again.
-                WaitFor(() => Do(() => Get<System.Windows.Forms.Timer>("timerRESCAN").Enabled));
-            }
+            // The first rescan is posted from Load, and the log shows the open from inside it (log
+            // runs DoEvents): wait until it has returned, when rescanCompleted starts the polling.
+            WaitFor(() => Do(() => Get<System.Windows.Forms.Timer>("timerRESCAN").Enabled));
         }
 
         /// <summary>
