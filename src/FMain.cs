@@ -811,7 +811,6 @@ namespace DisplayConfigure
             {
                 log(Strings.FormatException, ex.Message);
             }
-            btnSAVE_AS.Enabled = true;
             
 
         }
@@ -870,8 +869,6 @@ namespace DisplayConfigure
                 labBadge.Image?.Dispose();
                 this.labBadge.Size = this.badge.Size;
                 this.labBadge.Image = this.badge;
-                
-                btnSAVE_AS.Enabled = true;
             }
             catch (Exception rex)
             {

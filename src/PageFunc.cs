@@ -192,12 +192,17 @@ namespace DisplayConfigure
   // преобразовывать запятую в точку
   private void teCoeff_EditValueChanged(object sender, EventArgs e)
   {
+   // Setting Text puts the caret at the start: typing goes on where it was.
+   int caret = teCoeff.SelectionStart;
    teCoeff.Text = teCoeff.Text.Replace(@",", @".");
+   teCoeff.SelectionStart = caret;
   }
   // преобразовывать запятую в точку
   private void teOffSet_EditValueChanged(object sender, EventArgs e)
   {
+   int caret = teOffSet.SelectionStart;
    teOffSet.Text = teOffSet.Text.Replace(@",", @".");
+   teOffSet.SelectionStart = caret;
   }
 
   protected override void Dispose(bool disposing)

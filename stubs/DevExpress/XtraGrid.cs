@@ -610,6 +610,20 @@ namespace DevExpress.XtraGrid.Views.Grid
                 var lookUp = (RepositoryItemLookUpEdit)((GridColumn)OwningColumn.Tag).ColumnEdit;
                 return ToFieldType(this, lookUp.GetValue(Convert.ToString(formattedValue)));
             }
+
+            /// <summary>
+            /// The list opens on the cell's own value, or on none (Mono selects it only among unbound
+            /// items, and the list kept the last pick, which leaving the cell then took).
+            /// </summary>
+            public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
+            {
+                base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+                var cb = (ComboBox)DataGridView.EditingControl;
+                int index = cb.FindStringExact(Convert.ToString(initialFormattedValue));
+                cb.SelectedIndex = index;
+                // A bound list falls back to its first item on the first -1.
+                if (index < 0) cb.SelectedIndex = -1;
+            }
         }
 
         void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

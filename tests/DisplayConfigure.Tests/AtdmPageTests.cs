@@ -107,7 +107,10 @@ namespace DisplayConfigure.Tests
                     ((FuncItem)gv.GetRow(1)).D_X = "100";
                     ((FuncItem)gv.GetRow(1)).D_Y = "-20,25";
                     App.Get<ComboBox>(linear, "cbTypePreobr").SelectedIndex = 1;
-                    App.Get<TextEdit>(linear, "teCoeff").Text = "2,5";
+                    // Typed key by key, the comma as a Russian keyboard gives it.
+                    var k = App.Get<TextEdit>(linear, "teCoeff");
+                    k.Text = "";
+                    foreach (var key in "1,5") k.SelectedText = key.ToString();
                     App.Get<TextEdit>(linear, "teOffSet").Text = "-0.75";
                 });
 
@@ -119,7 +122,7 @@ namespace DisplayConfigure.Tests
                         table.Values.Take(3).Select(p => (p.D_X, p.D_Y)).ToArray());
                     Assert.Equal(0, App.Get<ComboBox>(table, "cbTypePreobr").SelectedIndex);
                     Assert.Equal(1, App.Get<ComboBox>(linear, "cbTypePreobr").SelectedIndex);
-                    Assert.Equal(("2.5", "-0.75"), (App.Get<TextEdit>(linear, "teCoeff").Text, App.Get<TextEdit>(linear, "teOffSet").Text));
+                    Assert.Equal(("1.5", "-0.75"), (App.Get<TextEdit>(linear, "teCoeff").Text, App.Get<TextEdit>(linear, "teOffSet").Text));
                 });
                 app.Click("button1_Click", table);
                 app.Do(() => Assert.All(table.Values, p => Assert.Equal("", p.D_Y)));

@@ -103,6 +103,8 @@ namespace DisplayConfigure.Tests
 
                 app.Do(() => app.Get<SpinEdit>("seBadge").Value = 3);
                 Press(app, "butSaveBudge");
+                // Save As is the screenshot's: there is none yet.
+                Assert.False(app.Do(() => app.Get<SimpleButton>("btnSAVE_AS").Enabled));
                 // Badge 4 is another one: what the display held before.
                 app.Do(() => app.Get<SpinEdit>("seBadge").Value = 4);
                 Press(app, "butLoadBudge");
@@ -110,6 +112,7 @@ namespace DisplayConfigure.Tests
                 app.Do(() => app.Get<SpinEdit>("seBadge").Value = 3);
                 Press(app, "butLoadBudge");
                 var read = app.Do(() => Pixels(app.Get<Bitmap>("badge")));
+                Assert.False(app.Do(() => app.Get<SimpleButton>("btnSAVE_AS").Enabled));
                 Assert.True(read.Zip(loaded, Same565).All(p => p));
                 // The label shows it on the screen.
                 var shown = app.Do(() =>
