@@ -40,7 +40,7 @@ namespace DisplayConfigure
 		private static readonly Encoding encTARGET = Encoding.GetEncoding("Windows-1251");
 		internal static void strToFix(this Stream stm, string value, int fixLength, bool forceNullable = false)
 		{
-			byte[] v = Encoding.Convert(Encoding.Default, encTARGET, Encoding.Default.GetBytes(value));
+			byte[] v = encTARGET.GetBytes(value);
 			if (v.Length != fixLength)
 				Array.Resize(ref v, fixLength);
 			if (forceNullable)
@@ -55,7 +55,7 @@ namespace DisplayConfigure
 			if (read != length)
 				throw new InvalidDataException(string.Format("Запрошено: {0} байт, возвращено: {1} byte(s)", length, read));
             #pragma warning disable 618
-            return Encoding.Default.GetString(Encoding.Convert(encTARGET, Encoding.Default, buff)).Trim('\x00');
+            return encTARGET.GetString(buff).Trim('\x00');
             #pragma warning restore 618
         }
 

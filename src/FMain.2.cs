@@ -567,15 +567,17 @@ namespace DisplayConfigure
             Application.DoEvents();
             // 44 × 44 pixels at 2 bytes each is 3872 bytes.
             badgeBuffer = new byte[2 * 44 * 44];
+            // A dialog of its own: the File menu's dialog would keep the picture types.
+            var odlg = new OpenFileDialog();
             odlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|BMP(*.bmp)|*.bmp";
 
             if (odlg.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    Image img = Image.FromFile(odlg.FileName);
-                    img = resizeImage(img, new Size(44, 44));
-                    badge = new Bitmap(img);
+                    using (Image file = Image.FromFile(odlg.FileName))
+                    using (Image img = resizeImage(file, new Size(44, 44)))
+                        badge = new Bitmap(img);
                 }
                 catch (Exception ex)
                 {
@@ -655,7 +657,6 @@ namespace DisplayConfigure
             {
                 log(Strings.FormatException, ex.Message);
             }
-            btnSAVE_AS.Enabled = true;
         }
 
         private void butLoadBudge_Click(object sender, EventArgs e)
@@ -679,7 +680,7 @@ namespace DisplayConfigure
                 {
                     log(Strings.FormatScreenshotError, badgeIndex, bytesRead, 2 * 44 * 44);
                 }
-                if (response != null) Array.Copy(response, 0, badgeBuffer, 0, 2 * 44 * 44);
+                if (response != null) Array.Copy(response, 0, badgeBuffer, 0, bytesRead);
                 if (Program.LogDetailed) log("Badge #{0} read", badgeIndex);
                 byte tmp;
                 // The device sends each pixel high byte first, but Format16bppRgb565 keeps pixels
@@ -704,7 +705,6 @@ namespace DisplayConfigure
                 labBadge.Image?.Dispose();
                 labBadge.Size = badge.Size;  
                 labBadge.Image = badge;               
-                btnSAVE_AS.Enabled = true;
             }
             catch (Exception ex)
             {
@@ -716,6 +716,8 @@ namespace DisplayConfigure
         {
             if (badge != null)
             {
+                // A dialog of its own: the File menu's dialog would keep the picture types and name.
+                var sdlg = new SaveFileDialog();
                 sdlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|Raw(*.raw)|*.raw";
                 // The default name follows the spinner value, for example "Badge3.png".
                 sdlg.FileName = "Badge" + seBadge.Value.ToString() + ".png";
@@ -817,6 +819,7 @@ namespace DisplayConfigure
                     lastScreenshot.RotateFlip(RotateFlipType.RotateNoneFlipX);
                     lastScreenshot.RotateFlip(RotateFlipType.Rotate180FlipX);
                 }
+                pbSCREENSHOT.Image?.Dispose();
                 pbSCREENSHOT.Image = lastScreenshot;
                 pbSCREENSHOT.Invalidate();
                 btnSAVE_AS.Enabled = btnFLIP_VERT.Enabled = btnFLIP_HORZ.Enabled = true;
@@ -838,6 +841,8 @@ namespace DisplayConfigure
 
         private void btnSAVE_AS_Click(object sender, EventArgs e)
         {
+            // A dialog of its own, as in sbSaveToFile_Click.
+            var sdlg = new SaveFileDialog();
             sdlg.Filter = "PNG (*.png)|*.png|JPEG (*.jpeg,*.jpg)|*.jp*g|Raw(*.raw)|*.raw";
             sdlg.FileName = DateTime.Now.ToString("yyyyMMdd_HHmm") + ".png";
             if (sdlg.ShowDialog() != DialogResult.OK) return;

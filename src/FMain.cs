@@ -717,10 +717,10 @@ namespace DisplayConfigure
             {
                 try
                 {                    
-                    var imgToResize = Image.FromFile(odlg.FileName);
+                    using (var imgFile = Image.FromFile(odlg.FileName))
                     // The image is stretched to 44 × 44 without keeping its aspect ratio.
-                    imgToResize = resizeImage(imgToResize, new Size(44, 44));
-                    this.badge = new Bitmap(imgToResize);                                       
+                    using (var imgToResize = resizeImage(imgFile, new Size(44, 44)))
+                        this.badge = new Bitmap(imgToResize);
                 }
                 catch (Exception ex)
                 {
@@ -838,7 +838,7 @@ namespace DisplayConfigure
                     log(Strings.FormatScreenshotError, badgeN, lines, (44 * 44 * 2));
                 }
                 
-                if (rbuff != null) Array.Copy(rbuff, 0, badgeBuffer, 0, 44 * 44 * 2);
+                if (rbuff != null) Array.Copy(rbuff, 0, badgeBuffer, 0, lines);
                 if (Program.LogDetailed) log("Badge #{0} read", badgeN);
 
                 // The device sends each pixel high byte first, but the pixels are taken
@@ -1009,6 +1009,7 @@ namespace DisplayConfigure
                     lastScreenshot.RotateFlip(RotateFlipType.RotateNoneFlipX);
                     lastScreenshot.RotateFlip(RotateFlipType.Rotate180FlipX);
                 }
+                pbSCREENSHOT.Image?.Dispose();
                 pbSCREENSHOT.Image = lastScreenshot;
                 pbSCREENSHOT.Invalidate();
                 btnSAVE_AS.Enabled = btnFLIP_VERT.Enabled = btnFLIP_HORZ.Enabled = true;
