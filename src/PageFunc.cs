@@ -83,7 +83,8 @@ namespace DisplayConfigure
    // Линейное преобразование
    // Коэфф.
    teOffSet.EditValue = offset;
-   teCoeff.EditValue = (decimal)coeff;
+   // NaN (an all-ones field) has no decimal, so it is shown as the float, as the offset is.
+   teCoeff.EditValue = float.IsNaN(coeff) ? (object)coeff : (decimal)coeff;
    // Табличное
    for (int i = 0; i < Program.TARItemCount; i++)
    {

@@ -289,6 +289,9 @@ namespace DisplayConfigure
             sb.AppendLine(page_2.DataSaveText(1));
             sb.AppendLine(page_3.DataSaveText(2));
             sb.AppendLine(page_4.DataSaveText(3));
+            // Takes the editor values first, as DataSave does, so the coefficients exported are
+            // what the user sees.
+            ParmSave();
             // Invariant culture keeps '.' as the decimal point whatever the system locale. For
             // example, 200 becomes "200.000", and the ten values are joined with ';'.
             sb.AppendLine("Coefs=" + Enumerable.Range(0, COUNTERS_MAX).Select(p => coefs10[p].ToString("F3", CultureInfo.InvariantCulture)).Aggregate((acc, sel) => acc + ";" + sel));

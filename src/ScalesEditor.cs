@@ -35,84 +35,90 @@ public partial class ScalesEditor : BaseControl {
     var fileName = odlgCARLIST.FileName;
     var data = new IniFile();
     data.Load(fileName);
-    foreach (IniFile.IniSection section in data.Sections) {
-      if (section.Name == "SETUP") continue;
-      // Every section except SETUP must be named by an integer, or int.Parse throws here.
-      var deviceID = int.Parse(section.Name);
-      var device = new TARDevice() { Name = section.Name, Items = new System.Collections.Generic.List<TARContainer>() };
-      // Keys are checked ADC, then Cntr, then LLS on one container; a later match overwrites Type,
-      // ChannelID and Items set by an earlier one.
-      for (var channelID = 1; channelID <= 8; channelID++) {
-        var container = new TARContainer() { DeviceID = deviceID, Type = TarType.None };
-        var adcTare = section.GetKey($"ADC{channelID}Tare");
-        if (adcTare != null) {
-          container.Type = TarType.ADC;
-          container.ChannelID = channelID;
-          container.Items = parseTarItems(adcTare.Value);
-          device.Items.Add(container);
-          var adcParams = section.GetKey($"ADC{channelID}Prms");
-          if (adcParams != null) {
-            var tokens = adcParams.Value.Split(',');
-            // Only the low 7 bits are kept, then clamped to 0..2, so 0x83 becomes 3 and then 2.
-            var _adc = int.Parse(tokens[0]) & 0x7F;
-            if (_adc < 0) _adc = 0; else if (_adc > 2) _adc = 2;
-            container.CounterType = _adc;
-            container.Removal = int.Parse(tokens[1]);
-            // Invariant culture makes "1.5" parse the same on any system locale.
-            container.Coef = double.Parse(tokens[2], CultureInfo.InvariantCulture);
-          }
-        }
-        var cntrTare = section.GetKey($"Cntr{channelID}Tare");
-        if (cntrTare != null) {
-          container.Type = TarType.Counter;
-          container.ChannelID = channelID;
-          container.Items = parseTarItems(cntrTare.Value);
-          device.Items.Add(container);
-          var cntrParams = section.GetKey($"Cntr{channelID}Prms");
-          if (cntrParams != null) {
-            var tokens = cntrParams.Value.Split(',');
-            var counterType = int.Parse(tokens[0]) & 0x7F;
-            if (counterType < 0) counterType = 0; else if (counterType > 2) counterType = 2;
-            container.CounterType = counterType;
-            container.Removal = int.Parse(tokens[1]);
-            container.Coef = double.Parse(tokens[2], CultureInfo.InvariantCulture);
-            var cntrFiltr = section.GetKey($"Cntr{channelID}Fltr");
-            if (cntrFiltr != null) {
-              tokens = cntrFiltr.Value.Split(',');
-              int VAR = int.Parse(tokens[7]);
-              // The low two bits of token 10 equal to 2 give Params 1 (e.g. 6 & 3 = 2); otherwise
-              // bit 7 of token 7 picks 0 if set, 2 if clear.
-              container.Params = (int.Parse(tokens[10]) & 3) == 2
-                ? 1
-                : -1;
-              if (container.Params < 0) container.Params = (VAR & 0x80) == 0x80 ? 0 : 2;
+    try {
+      foreach (IniFile.IniSection section in data.Sections) {
+        if (section.Name == "SETUP") continue;
+        // A section not named by an integer is no device, and is skipped.
+        if (!int.TryParse(section.Name, out var deviceID)) continue;
+        var device = new TARDevice() { Name = section.Name, Items = new System.Collections.Generic.List<TARContainer>() };
+        // Keys are checked ADC, then Cntr, then LLS on one container; a later match overwrites Type,
+        // ChannelID and Items set by an earlier one.
+        for (var channelID = 1; channelID <= 8; channelID++) {
+          var container = new TARContainer() { DeviceID = deviceID, Type = TarType.None };
+          var adcTare = section.GetKey($"ADC{channelID}Tare");
+          if (adcTare != null) {
+            container.Type = TarType.ADC;
+            container.ChannelID = channelID;
+            container.Items = parseTarItems(adcTare.Value);
+            device.Items.Add(container);
+            var adcParams = section.GetKey($"ADC{channelID}Prms");
+            if (adcParams != null) {
+              var tokens = adcParams.Value.Split(',');
+              // Only the low 7 bits are kept, then clamped to 0..2, so 0x83 becomes 3 and then 2.
+              var _adc = int.Parse(tokens[0]) & 0x7F;
+              if (_adc < 0) _adc = 0; else if (_adc > 2) _adc = 2;
+              container.CounterType = _adc;
+              container.Removal = int.Parse(tokens[1]);
+              // Invariant culture makes "1.5" parse the same on any system locale.
+              container.Coef = double.Parse(tokens[2], CultureInfo.InvariantCulture);
             }
           }
-        }
-        var llsTare = section.GetKey($"LLS{channelID}Tare");
-        if (llsTare != null) {
-          container.Type = TarType.LLS;
-          container.ChannelID = channelID;
-          container.Items = parseTarItems(llsTare.Value);
-          device.Items.Add(container);
-          var llsParams = section.GetKey($"LLS{channelID}Prms");
-          if (llsParams != null) {
-            var tokens = llsParams.Value.Split(',');
-            var counterType = int.Parse(tokens[0]) & 0x7F;
-            if (counterType < 0) counterType = 0; else if (counterType > 2) counterType = 2;
-            container.CounterType = counterType;
-            container.Removal = int.Parse(tokens[1]);
-            container.Coef = double.Parse(tokens[2], CultureInfo.InvariantCulture);
+          var cntrTare = section.GetKey($"Cntr{channelID}Tare");
+          if (cntrTare != null) {
+            container.Type = TarType.Counter;
+            container.ChannelID = channelID;
+            container.Items = parseTarItems(cntrTare.Value);
+            device.Items.Add(container);
+            var cntrParams = section.GetKey($"Cntr{channelID}Prms");
+            if (cntrParams != null) {
+              var tokens = cntrParams.Value.Split(',');
+              var counterType = int.Parse(tokens[0]) & 0x7F;
+              if (counterType < 0) counterType = 0; else if (counterType > 2) counterType = 2;
+              container.CounterType = counterType;
+              container.Removal = int.Parse(tokens[1]);
+              container.Coef = double.Parse(tokens[2], CultureInfo.InvariantCulture);
+              var cntrFiltr = section.GetKey($"Cntr{channelID}Fltr");
+              if (cntrFiltr != null) {
+                tokens = cntrFiltr.Value.Split(',');
+                int VAR = int.Parse(tokens[7]);
+                // The low two bits of token 10 equal to 2 give Params 1 (e.g. 6 & 3 = 2); otherwise
+                // bit 7 of token 7 picks 0 if set, 2 if clear.
+                container.Params = (int.Parse(tokens[10]) & 3) == 2
+                  ? 1
+                  : -1;
+                if (container.Params < 0) container.Params = (VAR & 0x80) == 0x80 ? 0 : 2;
+              }
+            }
+          }
+          var llsTare = section.GetKey($"LLS{channelID}Tare");
+          if (llsTare != null) {
+            container.Type = TarType.LLS;
+            container.ChannelID = channelID;
+            container.Items = parseTarItems(llsTare.Value);
+            device.Items.Add(container);
+            var llsParams = section.GetKey($"LLS{channelID}Prms");
+            if (llsParams != null) {
+              var tokens = llsParams.Value.Split(',');
+              var counterType = int.Parse(tokens[0]) & 0x7F;
+              if (counterType < 0) counterType = 0; else if (counterType > 2) counterType = 2;
+              container.CounterType = counterType;
+              container.Removal = int.Parse(tokens[1]);
+              container.Coef = double.Parse(tokens[2], CultureInfo.InvariantCulture);
+            }
+          }
+          if (container.Type != TarType.None) {
+            var items = container.Items.Where(p => p.UPower != null);
+            // Truncated average of the UPower values present, e.g. 10 and 11 give 10; 0 when none is
+            // set.
+            container.U_ADC = items.Any() ? (int)items.Average(p => p.UPower.Value) : 0;
+            loadedContainers.Add(container);
           }
         }
-        if (container.Type != TarType.None) {
-          var items = container.Items.Where(p => p.UPower != null);
-          // Truncated average of the UPower values present, e.g. 10 and 11 give 10; 0 when none is
-          // set.
-          container.U_ADC = items.Any() ? (int)items.Average(p => p.UPower.Value) : 0;
-          loadedContainers.Add(container);
-        }
       }
+    } catch (Exception exx) {
+      // A malformed field in the file loads nothing, and the list keeps what it showed.
+      log(Strings.FormatErrorLoad, exx.Message);
+      return;
     }
     // Grouping by DeviceID lists only devices that have at least one tare channel.
     lkpSEL.Properties.DataSource = loadedContainers

@@ -37,6 +37,7 @@ namespace DisplayConfigure.Tests
                     ((ParItem)gvPar.GetRow(3)).Sub_Param = 3;
                     App.Get<SpinEdit>(par, "se3").Value = 300;
                 });
+                Assert.Contains("Coefs=0.000;0.000;300.000;", app.Do(() => par.DataSaveText()));
                 // Screen 1 had the big scale; its Clear empties it alone.
                 Show(app, "xtPageControl", "page_par_1", par);
                 app.Click("xtPageControl_Click", par);
@@ -126,6 +127,15 @@ namespace DisplayConfigure.Tests
                 });
                 app.Click("button1_Click", table);
                 app.Do(() => Assert.All(table.Values, p => Assert.Equal("", p.D_Y)));
+                // A coefficient of all ones (NaN) loads, and is written back as NaN.
+                app.Do(() =>
+                {
+                    var block = linear.DataSave();
+                    for (int i = 6; i < 10; i++) block[i] = 0xFF;
+                    linear.DataLoad(block, 0);
+                    Assert.Equal("NaN", App.Get<TextEdit>(linear, "teCoeff").Text);
+                    Assert.True(float.IsNaN(BitConverter.ToSingle(linear.DataSave(), 6)));
+                });
             }
         }
 
