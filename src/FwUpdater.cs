@@ -76,15 +76,14 @@ namespace DisplayConfigure
                     {
                         if (isNeedAutoUpdate)
                         {
+                            isNeedAutoUpdate = false;
                             await SynchroLocalFwWithServer(UpdatesType.STABLE_FW, "ATDM-00.00", true);
                         }
                         else if (isNeedManualUpdate)
                         {
+                            isNeedManualUpdate = false;
                             await SynchroLocalFwWithServer(UpdatesType.STABLE_FW, "ATDM-00.00", false);
                         }
-
-                        isNeedAutoUpdate = false;
-                        isNeedManualUpdate = false;
 
                         await Task.Delay(1000, cancToken);
                     }
@@ -167,6 +166,7 @@ namespace DisplayConfigure
                             {
                                 //ошибка обновления
                             }
+                            p.Dispose();
                         }
                         else
                         {
@@ -198,6 +198,7 @@ namespace DisplayConfigure
 
             DialogResult result = DialogResult.No;
             result = MessageBox.Show(ifrm1, $"Обновить прошивку устройства?", "устройство находится в режиме загрузчика.", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            ifrm1.Dispose();
 
             if (result == DialogResult.Yes)
             {
@@ -392,8 +393,8 @@ namespace DisplayConfigure
                 {
                     //обновление не осуществлено. 
                 }
+                fwUpdateWork = false;
             }  
-            fwUpdateWork = false;
             return retval;
         }
 
@@ -460,35 +461,41 @@ namespace DisplayConfigure
                 var Files = dirInfo.GetFiles("*.eraw");
                 foreach (var file in Files)
                 {
-                    using (var read = File.OpenRead(file.FullName))
+                    try
                     {
-                        if (read.Length > 100)
+                        using (var read = File.OpenRead(file.FullName))
                         {
-                            var bytes = new Byte[100];
-                            read.Read(bytes, 0, bytes.Length);
-                            //версия
-                            Int16 verLeng = BitConverter.ToInt16(bytes, 6);
-                            if (!(verLeng > 20))
+                            if (read.Length > 100)
                             {
-                                //дата
-                                Int16 DateLeng = BitConverter.ToInt16(bytes, 8 + verLeng);
-
-                                if (!(DateLeng > 20))
+                                var bytes = new Byte[100];
+                                read.Read(bytes, 0, bytes.Length);
+                                //версия
+                                Int16 verLeng = BitConverter.ToInt16(bytes, 6);
+                                if (!(verLeng > 20))
                                 {
-                                    string Date = Encoding.ASCII.GetString(bytes, 10 + verLeng, DateLeng).Trim('\0');
-                                    DateTime time = DateTime.ParseExact(Date, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
-                                    long epoch = (long)(time - new DateTime(1970, 1, 1)).TotalSeconds;
+                                    //дата
+                                    Int16 DateLeng = BitConverter.ToInt16(bytes, 8 + verLeng);
 
-                                    localFirmwareHeaders.Add(new FirmwareHeader(fwFilesPath, Encoding.ASCII.GetString(bytes, 8, verLeng), (int)read.Length - (10 + verLeng + DateLeng), type, (uint)epoch));
+                                    if (!(DateLeng > 20))
+                                    {
+                                        string Date = Encoding.ASCII.GetString(bytes, 10 + verLeng, DateLeng).Trim('\0');
+                                        DateTime time = DateTime.ParseExact(Date, "dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
+                                        long epoch = (long)(time - new DateTime(1970, 1, 1)).TotalSeconds;
+
+                                        localFirmwareHeaders.Add(new FirmwareHeader(fwFilesPath, Encoding.ASCII.GetString(bytes, 8, verLeng), (int)read.Length - (10 + verLeng + DateLeng), type, (uint)epoch));
+                                    }
                                 }
                             }
-                        }
-                        else
-                        {
-                            //файл слишком маленький
+                            else
+                            {
+                                //файл слишком маленький
+                            }
                         }
                     }
-
+                    catch (Exception ex)
+                    {
+                        //файл не прочитан
+                    }
                 }
             }
             catch (Exception ex)
