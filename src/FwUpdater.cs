@@ -233,6 +233,7 @@ namespace DisplayConfigure
                     {
                         //ошибка обновления
                     }
+                    p.Dispose();
                 }
                 else
                 {
