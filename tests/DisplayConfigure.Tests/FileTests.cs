@@ -32,8 +32,6 @@ namespace DisplayConfigure.Tests
             app.Click("tsiFILE_OPEN_Click");
         }
 
-        static T Page<T>(App app, string field) => app.Get<T>(field);
-
         static SensorEditor Scale(App app, int i) => App.Get<SensorEditor>(app.Get<ScalesEditor>("scalesEditor"), "sensorEditor" + i);
 
         static readonly Encoding Cp1251 = Encoding.GetEncoding(1251);

@@ -166,7 +166,7 @@ namespace DisplayConfigure
                 int wb = Write(Encoding.Default.GetBytes(CMD_FW_VERSION));
                 if (wb != CMD_FW_VERSION.Length) log(Strings.FormatWriteError, CMD_FW_VERSION.Length, wb);
                 // The version reply is read as 9 bytes through the FTDI driver and 10 bytes
-                // otherwise. Trailing NULs are trimmed at 907.
+                // otherwise. Trailing NULs are trimmed below.
                 byte[] buf = Read(driver is USBDeviceFTDI ? 9 : 10, false);
                 if (buf != null)
                 {
@@ -209,7 +209,7 @@ namespace DisplayConfigure
                     pageSCREENSHOT.PageVisible = !Program.IsATDM;
                     pageParamTKDM.PageVisible = Program.IsTKDM;
                     pageParATDM.PageVisible = Program.IsATDM;
-                    // Message support needs ATDM 1.06 or later, and conversion functions (956)
+                    // Message support needs ATDM 1.06 or later, and conversion functions
                     // need 1.11 or later.
                     Program.IsATDM_MESS = (Program.IsATDM) && (Program.currentDeviceVersion >= 1_06);
                     pageMessage.PageVisible = Program.IsATDM_MESS;
@@ -522,7 +522,7 @@ namespace DisplayConfigure
             if (rgDTYPE.SelectedIndex == 0)
             {
                 // Subscribers to OnTypeChanged learn whether FTDI is now in use, and a rescan with
-                // the new driver follows at 1235.
+                // the new driver follows below.
                 driver = new USBDeviceFTDI();
                 log(Strings.FormatUseDriver, "FTDI");
                 OnTypeChanged?.Invoke(IsFTDI);
@@ -668,7 +668,7 @@ namespace DisplayConfigure
                 log("Read badge {0}", badgeIndex);
                 driver.Purge(device);
                 // badge565 is allocated before the read, so a failed read still leaves a blank
-                // bitmap assigned at 1374.
+                // bitmap assigned below.
                 badge565 = new Bitmap(44, 44, PixelFormat.Format16bppRgb565);
                 Application.DoEvents();
                 badgeBuffer = new byte[2 * 44 * 44];
@@ -1062,7 +1062,7 @@ namespace DisplayConfigure
                             int currentDeviceSerial;
                             // Only numeric serials from 4000000 to 4129999 are listed. All others
                             // are skipped silently, which keeps the int.Parse calls in
-                            // btnOPEN_Click and at 1716 from failing.
+                            // btnOPEN_Click and below from failing.
                             if (int.TryParse(task.Result[i].Serial, out currentDeviceSerial) && currentDeviceSerial >= 4000_000 && currentDeviceSerial < 4130_000)  
                             {
                                 buf.Append("," + task.Result[i].Serial);
