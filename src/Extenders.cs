@@ -22,7 +22,7 @@ namespace DisplayConfigure
 				Required = this.Required
 			};
 		}
-		private bool TestNonEmpty(string value)
+		private bool MatchesRegex(string value)
 		{
 			return new Regex(RegexExpression, RegexOptions.IgnoreCase).Match(value).Success;
 		}
@@ -32,18 +32,18 @@ namespace DisplayConfigure
 			if (editor == null)
 				return true;
 			bool empty = editor.EditValue == null || editor.EditValue is DBNull || String.IsNullOrEmpty(editor.EditValue.ToString());
-			return Required ? (!empty && TestNonEmpty(editor.EditValue.ToString())) : (empty || TestNonEmpty(editor.EditValue.ToString()));
+			return Required ? (!empty && MatchesRegex(editor.EditValue.ToString())) : (empty || MatchesRegex(editor.EditValue.ToString()));
 		}
 	}
 	static class Extenders
 	{
 		private static readonly Encoding encTARGET = Encoding.GetEncoding("Windows-1251");
-		internal static void strToFix(this Stream stm, string value, int fixLength, bool forceNullable = false)
+		internal static void strToFix(this Stream stm, string value, int fixLength, bool forceNullTerminated = false)
 		{
 			byte[] v = encTARGET.GetBytes(value);
 			if (v.Length != fixLength)
 				Array.Resize(ref v, fixLength);
-			if (forceNullable)
+			if (forceNullTerminated)
 				v[fixLength - 1] = 0x00;
 			stm.Write(v, 0, v.Length);
 		}

@@ -62,7 +62,7 @@ namespace DisplayConfigure
         private GridColumn gcType;
         private GridColumn gcId;
         private GridColumn gcWidht;
-        private GridColumn gсHeight;
+        private GridColumn gcHeight;
         private DevExpress.XtraEditors.Repository.RepositoryItemButtonEdit repositoryItemButtonEdit1;
         private GridColumn gcFont;
         private GridColumn gcEffect;
@@ -379,24 +379,24 @@ namespace DisplayConfigure
 
         private void gvc_InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            TabloItem newCamera = gvc.GetRow(e.RowHandle) as TabloItem;
-            if (newCamera == null) return;
+            TabloItem newTablo = gvc.GetRow(e.RowHandle) as TabloItem;
+            if (newTablo == null) return;
 
-            newCamera.Type = 0; // по умолчанию никакое не выбрано
-            newCamera.Id = tabs.Any() ? tabs.Max(p => p.Id) + 1 : 1;
-            newCamera.Widht = 96;
-            newCamera.Height = 16;
+            newTablo.Type = 0; // по умолчанию никакое не выбрано
+            newTablo.Id = tabs.Any() ? tabs.Max(p => p.Id) + 1 : 1;
+            newTablo.Widht = 96;
+            newTablo.Height = 16;
             // Font 2 is the "16" entry of the font lookup.
-            newCamera.Font_size_style = 2;
+            newTablo.Font_size_style = 2;
             // 0 постоянный вывод 1 бегущая строка
-            newCamera.Effect = 0;
-            newCamera.Alignment = 1;
-            newCamera.Speed = 0;
-            newCamera.Stay_time = 0;
-            newCamera.Reserve_1 = 0;
+            newTablo.Effect = 0;
+            newTablo.Alignment = 1;
+            newTablo.Speed = 0;
+            newTablo.Stay_time = 0;
+            newTablo.Reserve_1 = 0;
         }
 
-        private void repADDR_ButtonClick(object sender, ButtonPressedEventArgs e)
+        private void repNAME_ButtonClick(object sender, ButtonPressedEventArgs e)
         {
             if (e.Button.Index == 0)
             {
@@ -560,7 +560,7 @@ namespace DisplayConfigure
             this.repItLookUpType = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.gcId = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcWidht = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.gсHeight = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.gcHeight = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcFont = new DevExpress.XtraGrid.Columns.GridColumn();
             this.repItLookUpFont = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
             this.gcEffect = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -697,7 +697,7 @@ namespace DisplayConfigure
             new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Delete)});
             this.repositoryItemButtonEdit1.MaxLength = 22;
             this.repositoryItemButtonEdit1.Name = "repositoryItemButtonEdit1";
-            this.repositoryItemButtonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repADDR_ButtonClick);
+            this.repositoryItemButtonEdit1.ButtonClick += new DevExpress.XtraEditors.Controls.ButtonPressedEventHandler(this.repNAME_ButtonClick);
             // 
             // gcADDR
             // 
@@ -935,7 +935,7 @@ namespace DisplayConfigure
             this.gcType,
             this.gcId,
             this.gcWidht,
-            this.gсHeight,
+            this.gcHeight,
             this.gcFont,
             this.gcEffect,
             this.gcSpeed});
@@ -1010,19 +1010,19 @@ namespace DisplayConfigure
             this.gcWidht.VisibleIndex = 2;
             this.gcWidht.Width = 50;
             // 
-            // gсHeight
+            // gcHeight
             // 
-            this.gсHeight.AppearanceCell.Options.UseTextOptions = true;
-            this.gсHeight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсHeight.AppearanceHeader.Options.UseTextOptions = true;
-            this.gсHeight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
-            this.gсHeight.Caption = "Высота";
-            this.gсHeight.FieldName = "Height";
-            this.gсHeight.MaxWidth = 50;
-            this.gсHeight.Name = "gсHeight";
-            this.gсHeight.Visible = true;
-            this.gсHeight.VisibleIndex = 3;
-            this.gсHeight.Width = 46;
+            this.gcHeight.AppearanceCell.Options.UseTextOptions = true;
+            this.gcHeight.AppearanceCell.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcHeight.AppearanceHeader.Options.UseTextOptions = true;
+            this.gcHeight.AppearanceHeader.TextOptions.HAlignment = DevExpress.Utils.HorzAlignment.Center;
+            this.gcHeight.Caption = "Высота";
+            this.gcHeight.FieldName = "Height";
+            this.gcHeight.MaxWidth = 50;
+            this.gcHeight.Name = "gcHeight";
+            this.gcHeight.Visible = true;
+            this.gcHeight.VisibleIndex = 3;
+            this.gcHeight.Width = 46;
             // 
             // gcFont
             // 

@@ -464,7 +464,7 @@ namespace DisplayConfigure
             this.tsmiLANG_RU.Size = new System.Drawing.Size(119, 22);
             this.tsmiLANG_RU.Tag = "ru-RU";
             this.tsmiLANG_RU.Text = "Русский";
-            this.tsmiLANG_RU.Click += new System.EventHandler(this.tsmiLANG_RU_Click);
+            this.tsmiLANG_RU.Click += new System.EventHandler(this.tsmiLANG_Click);
             // 
             // englishToolStripMenuItem
             // 
@@ -472,7 +472,7 @@ namespace DisplayConfigure
             this.englishToolStripMenuItem.Size = new System.Drawing.Size(119, 22);
             this.englishToolStripMenuItem.Tag = "en-US";
             this.englishToolStripMenuItem.Text = "English";
-            this.englishToolStripMenuItem.Click += new System.EventHandler(this.tsmiLANG_RU_Click);
+            this.englishToolStripMenuItem.Click += new System.EventHandler(this.tsmiLANG_Click);
             // 
             // odlg
             // 
@@ -597,7 +597,7 @@ namespace DisplayConfigure
             this.pageMessage.Name = "pageMessage";
             this.pageMessage.Size = new System.Drawing.Size(1080, 437);
             this.pageMessage.Text = "Сообщения";
-            this.pageMessage.Paint += new System.Windows.Forms.PaintEventHandler(this.xtraTabPage1_Paint);
+            this.pageMessage.Paint += new System.Windows.Forms.PaintEventHandler(this.pageMessage_Paint);
             // 
             // pageMess
             // 
@@ -714,7 +714,7 @@ namespace DisplayConfigure
             this.btnFileBadgeRead.Size = new System.Drawing.Size(167, 23);
             this.btnFileBadgeRead.TabIndex = 14;
             this.btnFileBadgeRead.Text = "Загрузить из файла";
-            this.btnFileBadgeRead.Click += new System.EventHandler(this.btnBadgeRead_Click);
+            this.btnFileBadgeRead.Click += new System.EventHandler(this.btnFileBadgeRead_Click);
             // 
             // butSaveBudge
             // 
@@ -759,7 +759,7 @@ namespace DisplayConfigure
             this.btnFLIP_VERT.Size = new System.Drawing.Size(175, 22);
             this.btnFLIP_VERT.TabIndex = 2;
             this.btnFLIP_VERT.Text = "Перевернуть вертикально";
-            this.btnFLIP_VERT.Click += new System.EventHandler(this.btnFLIP_VERT_Click);
+            this.btnFLIP_VERT.Click += new System.EventHandler(this.btnFLIP_Click);
             // 
             // btnFLIP_HORZ
             // 
@@ -770,7 +770,7 @@ namespace DisplayConfigure
             this.btnFLIP_HORZ.Size = new System.Drawing.Size(175, 22);
             this.btnFLIP_HORZ.TabIndex = 1;
             this.btnFLIP_HORZ.Text = "Перевернуть горизонтально";
-            this.btnFLIP_HORZ.Click += new System.EventHandler(this.btnFLIP_VERT_Click);
+            this.btnFLIP_HORZ.Click += new System.EventHandler(this.btnFLIP_Click);
             // 
             // pbSCREENSHOT
             // 

@@ -342,12 +342,12 @@ namespace DisplayConfigure
 			this.tsmiLANG_RU.Size = new global::System.Drawing.Size(119, 22);
 			this.tsmiLANG_RU.Tag = "ru-RU";
 			this.tsmiLANG_RU.Text = "Русский";
-			this.tsmiLANG_RU.Click += new global::System.EventHandler(this.tsmiLANG_RU_Click);
+			this.tsmiLANG_RU.Click += new global::System.EventHandler(this.tsmiLANG_Click);
 			this.englishToolStripMenuItem.Name = "englishToolStripMenuItem";
 			this.englishToolStripMenuItem.Size = new global::System.Drawing.Size(119, 22);
 			this.englishToolStripMenuItem.Tag = "en-US";
 			this.englishToolStripMenuItem.Text = "English";
-			this.englishToolStripMenuItem.Click += new global::System.EventHandler(this.tsmiLANG_RU_Click);
+			this.englishToolStripMenuItem.Click += new global::System.EventHandler(this.tsmiLANG_Click);
 			this.odlg.Filter = "Файлы конфигурации (*.dconfig)|*.dconfig|Все файлы (*.*)|*.*";
 			this.odlg.Title = "Открыть файл";
 			this.sdlg.Filter = "Файлы конфигурации (*.dconfig)|*.dconfig|Файлы конфигурации прибора (*.dc)|*.dc|Все файлы (*.*)|*.*";
@@ -425,7 +425,7 @@ namespace DisplayConfigure
 			this.pageMessage.Name = "pageMessage";
 			this.pageMessage.Size = new global::System.Drawing.Size(1076, 439);
 			this.pageMessage.Text = "Сообщения";
-			this.pageMessage.Paint += new global::System.Windows.Forms.PaintEventHandler(this.xtraTabPage1_Paint);
+			this.pageMessage.Paint += new global::System.Windows.Forms.PaintEventHandler(this.pageMessage_Paint);
 			this.pageMess.Dock = global::System.Windows.Forms.DockStyle.Fill;
 			this.pageMess.Location = new global::System.Drawing.Point(0, 0);
 			this.pageMess.Name = "pageMess";
@@ -508,7 +508,7 @@ namespace DisplayConfigure
 			this.btnFileBadgeRead.Size = new global::System.Drawing.Size(167, 23);
 			this.btnFileBadgeRead.TabIndex = 14;
 			this.btnFileBadgeRead.Text = "Загрузить из файла";
-			this.btnFileBadgeRead.Click += new global::System.EventHandler(this.btnBadgeRead_Click);
+			this.btnFileBadgeRead.Click += new global::System.EventHandler(this.btnFileBadgeRead_Click);
 			this.butSaveBudge.Anchor = global::System.Windows.Forms.AnchorStyles.Right | global::System.Windows.Forms.AnchorStyles.Top;
 			this.butSaveBudge.ImageOptions.Image = global::DisplayConfigure.Properties.Resources.item_move_down;
 			this.butSaveBudge.Location = new global::System.Drawing.Point(101, 114);
@@ -541,7 +541,7 @@ namespace DisplayConfigure
 			this.btnFLIP_VERT.Size = new global::System.Drawing.Size(175, 22);
 			this.btnFLIP_VERT.TabIndex = 2;
 			this.btnFLIP_VERT.Text = "Перевернуть вертикально";
-			this.btnFLIP_VERT.Click += new global::System.EventHandler(this.btnFLIP_VERT_Click);
+			this.btnFLIP_VERT.Click += new global::System.EventHandler(this.btnFLIP_Click);
 			this.btnFLIP_HORZ.Enabled = false;
 			this.btnFLIP_HORZ.ImageOptions.Image = ((global::System.Drawing.Image) (resources.GetObject("btnFLIP_HORZ.ImageOptions.Image")));
 			this.btnFLIP_HORZ.Location = new global::System.Drawing.Point(152, 1);
@@ -549,7 +549,7 @@ namespace DisplayConfigure
 			this.btnFLIP_HORZ.Size = new global::System.Drawing.Size(175, 22);
 			this.btnFLIP_HORZ.TabIndex = 1;
 			this.btnFLIP_HORZ.Text = "Перевернуть горизонтально";
-			this.btnFLIP_HORZ.Click += new global::System.EventHandler(this.btnFLIP_VERT_Click);
+			this.btnFLIP_HORZ.Click += new global::System.EventHandler(this.btnFLIP_Click);
 			this.pbSCREENSHOT.BorderStyle = global::System.Windows.Forms.BorderStyle.FixedSingle;
 			this.pbSCREENSHOT.Location = new global::System.Drawing.Point(0, 24);
 			this.pbSCREENSHOT.Name = "pbSCREENSHOT";

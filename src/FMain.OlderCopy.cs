@@ -172,7 +172,7 @@ namespace DisplayConfigure
                 {
                     string text = Encoding.Default.GetString(buf).Trim('\0');
                     log(text);
-                    Program.tempVersion = text;
+                    Program.currentDeviceVersionText = text;
                     Match m = rxVERSION.Match(text);
                     // The version is packed as major*100 + minor, so "AGDS-5.30" gives 530. If the
                     // reply does not match, the version is 0 and the name falls through to the
@@ -561,7 +561,7 @@ namespace DisplayConfigure
 
         private byte[] lastBuffer, badgeBuffer;
 
-        private void btnBadgeRead_Click(object sender, EventArgs e)
+        private void btnFileBadgeRead_Click(object sender, EventArgs e)
         {
             page.SelectedTabPage = pageSCREENSHOT;
             Application.DoEvents();
@@ -830,7 +830,7 @@ namespace DisplayConfigure
             }
         }
 
-        private void btnFLIP_VERT_Click(object sender, EventArgs e)
+        private void btnFLIP_Click(object sender, EventArgs e)
         {
             // Both flip buttons share this handler, and the sender picks the axis. It needs
             // lastScreenshot, which exists once a capture has run.
@@ -938,7 +938,7 @@ namespace DisplayConfigure
             Program.LogDetailed = ceLOGDETAIL.Checked;
         }
 
-        public void tsmiLANG_RU_Click(object sender, EventArgs e)
+        public void tsmiLANG_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1009,7 +1009,7 @@ namespace DisplayConfigure
 
         }
 
-        private void xtraTabPage1_Paint(object sender, PaintEventArgs e)
+        private void pageMessage_Paint(object sender, PaintEventArgs e)
         {
 
         }

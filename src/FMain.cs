@@ -196,7 +196,7 @@ namespace DisplayConfigure
             {
                 ret = System.Text.Encoding.Default.GetString(buff).Trim('\x00');
                 log(ret);
-                Program.tempVersion = ret;
+                Program.currentDeviceVersionText = ret;
                 var m = rxVERSION.Match(ret);
                 // Version "XXXX-5.30" gives 5 × 100 + 30 = 530. When the pattern does not match,
                 // the value is 0, so every "< N" check below is true and every ">= N" check is
@@ -700,7 +700,7 @@ namespace DisplayConfigure
             return new Bitmap(imgToResize, size);
         }
 
-        private void btnBadgeRead_Click(object sender, EventArgs e)
+        private void btnFileBadgeRead_Click(object sender, EventArgs e)
         {
 
             page.SelectedTabPage = pageSCREENSHOT;
@@ -761,8 +761,8 @@ namespace DisplayConfigure
                     // limits. It is followed by "=", the password padded to 8 characters, ";", and
                     // then 44 × 44 × 2 = 3872 bytes of pixel data. The password box is limited to
                     // 8 characters, so padding always gives exactly 8.
-                    byte[] badgeCmdLen = Encoding.Default.GetBytes($"BADGE_WRITE_{badgeN.ToString("D2")}");
-                    cmdStr.Write(badgeCmdLen, 0, badgeCmdLen.Length);
+                    byte[] badgeCmd = Encoding.Default.GetBytes($"BADGE_WRITE_{badgeN.ToString("D2")}");
+                    cmdStr.Write(badgeCmd, 0, badgeCmd.Length);
                     cmdStr.strToFix("=", 1);
                     cmdStr.strToFix(txPASS.Text.PadRight(8, ' '), 8);
                     cmdStr.strToFix(";", 1);
@@ -830,15 +830,15 @@ namespace DisplayConfigure
                 driver.Write(device, Encoding.Default.GetBytes($"BADGE_READ_{badgeN.ToString("D2")}"));
                 var rbuff = Read(44 * 44 * 2, true);
                 
-                var lines = rbuff != null ? rbuff.Length : 0;
+                var bytesRead = rbuff != null ? rbuff.Length : 0;
                 // A short reply is logged but not treated as fatal. Any bytes that did not arrive
                 // stay zero in badgeBuffer.
-                if (lines < (44 * 44 * 2))
+                if (bytesRead < (44 * 44 * 2))
                 {
-                    log(Strings.FormatScreenshotError, badgeN, lines, (44 * 44 * 2));
+                    log(Strings.FormatScreenshotError, badgeN, bytesRead, (44 * 44 * 2));
                 }
                 
-                if (rbuff != null) Array.Copy(rbuff, 0, badgeBuffer, 0, lines);
+                if (rbuff != null) Array.Copy(rbuff, 0, badgeBuffer, 0, bytesRead);
                 if (Program.LogDetailed) log("Badge #{0} read", badgeN);
 
                 // The device sends each pixel high byte first, but the pixels are taken
@@ -950,10 +950,10 @@ namespace DisplayConfigure
                     k++;
                     var ret = Read(HALF_LINE_LENGTH, true);
                     
-                    var lines = ret != null ? ret.Length : 0;
-                    if (lines < HALF_LINE_LENGTH)
+                    var bytesRead = ret != null ? ret.Length : 0;
+                    if (bytesRead < HALF_LINE_LENGTH)
                     {
-                        log(Strings.FormatScreenshotError, y, lines, HALF_LINE_LENGTH);
+                        log(Strings.FormatScreenshotError, y, bytesRead, HALF_LINE_LENGTH);
                         break;
                     }
                                        
@@ -973,10 +973,10 @@ namespace DisplayConfigure
                     driver.Write(device, Encoding.Default.GetBytes($"READ_DISPLAY={k.ToString("D4")}"));
                     k++;
                     ret = Read(HALF_LINE_LENGTH, true);
-                    lines = ret != null ? ret.Length : 0;
-                    if (lines < HALF_LINE_LENGTH)
+                    bytesRead = ret != null ? ret.Length : 0;
+                    if (bytesRead < HALF_LINE_LENGTH)
                     {
-                        log(Strings.FormatScreenshotError, y, lines, HALF_LINE_LENGTH);
+                        log(Strings.FormatScreenshotError, y, bytesRead, HALF_LINE_LENGTH);
                         break;
                     }
 
@@ -1021,7 +1021,7 @@ namespace DisplayConfigure
         }
 
 
-        private void btnFLIP_VERT_Click(object sender, EventArgs e)
+        private void btnFLIP_Click(object sender, EventArgs e)
         {
             // Both flip buttons share this handler, and the sender picks the axis.
             lastScreenshot.RotateFlip(sender == btnFLIP_HORZ ? RotateFlipType.RotateNoneFlipX : RotateFlipType.RotateNoneFlipY);
@@ -1148,7 +1148,7 @@ namespace DisplayConfigure
             Program.LogDetailed = ceLOGDETAIL.Checked;
         }
 
-        public void tsmiLANG_RU_Click(object sender, EventArgs e)
+        public void tsmiLANG_Click(object sender, EventArgs e)
         {
             try
             {
@@ -1227,7 +1227,7 @@ namespace DisplayConfigure
      
        
 
-        private void xtraTabPage1_Paint(object sender, PaintEventArgs e)
+        private void pageMessage_Paint(object sender, PaintEventArgs e)
         {
 
         }

@@ -239,9 +239,9 @@ namespace DisplayConfigure
                                     string fw = Encoding.ASCII.GetString(ans, 10, 16).Trim('\0');
                                     if (fw == fwHeader.fwVersion.sourceVersion)
                                     {
-                                        uint snFromRet = BitConverter.ToUInt32(ans, 34 + pLen);
+                                        uint crcFromAns = BitConverter.ToUInt32(ans, 34 + pLen);
                                         uint cs = CRC.CRC32(ans, 34, pLen, 0xFFFFFFFF);
-                                        if (snFromRet == cs)
+                                        if (crcFromAns == cs)
                                         {
                                             fwHeader.fwBinData = new byte[pLen];
                                             Array.Copy(ans, 34, fwHeader.fwBinData, 0, pLen);

@@ -107,7 +107,7 @@ namespace DisplayConfigure
             string CurrDevVer;
 
             if (!isLoader)
-                CurrDevVer = Program.tempVersion;
+                CurrDevVer = Program.currentDeviceVersionText;
             else
                 CurrDevVer = "ATDM-01.00";
 
@@ -191,14 +191,14 @@ namespace DisplayConfigure
             bool isUpdateFwWasStarted = false;
 
 
-            Form ifrm1 = new Form();
+            Form ownerForm = new Form();
             // Устанавливаем размер экземпляра по размеру текущего экрана
-            ifrm1.Size = Screen.PrimaryScreen.Bounds.Size;
-            ifrm1.BringToFront();
+            ownerForm.Size = Screen.PrimaryScreen.Bounds.Size;
+            ownerForm.BringToFront();
 
             DialogResult result = DialogResult.No;
-            result = MessageBox.Show(ifrm1, $"Обновить прошивку устройства?", "устройство находится в режиме загрузчика.", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
-            ifrm1.Dispose();
+            result = MessageBox.Show(ownerForm, $"Обновить прошивку устройства?", "устройство находится в режиме загрузчика.", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
+            ownerForm.Dispose();
 
             if (result == DialogResult.Yes)
             {
@@ -303,15 +303,15 @@ namespace DisplayConfigure
         }
         private FirmwareHeader getLatestLocalFw(string verPref, UpdatesType type)
         {
-            List<FirmwareHeader> avalebleVerOnServer = getLocalAvailableVersions(verPref, type);
-            FirmwareHeader latestfirmwareHeader = avalebleVerOnServer.FirstOrDefault();
+            List<FirmwareHeader> localVersions = getLocalAvailableVersions(verPref, type);
+            FirmwareHeader latestfirmwareHeader = localVersions.FirstOrDefault();
             if (latestfirmwareHeader != null)
             {
-                foreach (var sv in avalebleVerOnServer)
+                foreach (var localFw in localVersions)
                 {
-                    if (sv.fwDate >= latestfirmwareHeader.fwDate)
+                    if (localFw.fwDate >= latestfirmwareHeader.fwDate)
                     {
-                        latestfirmwareHeader = sv;
+                        latestfirmwareHeader = localFw;
                     }
                 }
             }
@@ -338,18 +338,18 @@ namespace DisplayConfigure
                     if (RemoteFwHeader != null)
                     {
                         //------------------------------------------------------------
-                        FirmwareHeader latestFw = null;
+                        FirmwareHeader sameLocalFw = null;
 
-                        foreach (var lfw in LocalFWHeaders)
+                        foreach (var localFw in LocalFWHeaders)
                         {
-                            if (lfw == RemoteFwHeader)
+                            if (localFw == RemoteFwHeader)
                             {
-                                latestFw = lfw;
+                                sameLocalFw = localFw;
                                 break;
                             }
                         }
 
-                        if (latestFw == null)
+                        if (sameLocalFw == null)
                         {
 
                             var result = DialogResult.Yes;

@@ -1,10 +1,10 @@
 namespace DisplayConfigure
 {
     /// <summary>
-    /// Implemented by ParATDM: a screen page calls Fun1 when its counter parameters change.
+    /// Implemented by ParATDM: a screen page calls CountersChanged when its counter parameters change.
     /// </summary>
     public interface Interface_Counters
     {
-        void Fun1();
+        void CountersChanged();
     }
 }

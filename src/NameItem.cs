@@ -2,13 +2,13 @@ namespace DisplayConfigure;
 
 public class NameItem {
   /// <summary>
-  /// _InternalID is stored in ChannelID; Type defaults to None, ChannelID to 0.
+  /// _ChannelID is stored in ChannelID; Type defaults to None, ChannelID to 0.
   /// </summary>
-  public NameItem(int _ID, string _Name, TarType _Type = TarType.None, int _InternalID = 0) {
+  public NameItem(int _ID, string _Name, TarType _Type = TarType.None, int _ChannelID = 0) {
     ID = _ID;
     Name = _Name;
     Type = _Type;
-    ChannelID = _InternalID;
+    ChannelID = _ChannelID;
   }
 
   public NameItem(int value, string text, TarType type, decimal coef) {

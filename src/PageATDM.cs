@@ -58,7 +58,7 @@ namespace DisplayConfigure
         public List<ParItem> items = new List<ParItem>();
 
         /// <summary>
-        /// ParATDM, told through Fun1 when the parameters of this screen change, since that may
+        /// ParATDM, told through CountersChanged when the parameters of this screen change, since that may
         /// switch its counters group on or off. Known from the first DataLoad.
         /// </summary>
         private Interface_Counters counters;
@@ -213,7 +213,7 @@ namespace DisplayConfigure
                 items.Add(par);
             }
             bsPar.DataSource = items;
-            counters.Fun1();
+            counters.CountersChanged();
         }
 
         /// <summary>
@@ -329,7 +329,7 @@ namespace DisplayConfigure
             }
             bsPar.DataSource = null;
             bsPar.DataSource = items;
-            counters?.Fun1();
+            counters?.CountersChanged();
         }
 
         public void Clear_grid()
@@ -339,7 +339,7 @@ namespace DisplayConfigure
                 items.Add(new ParItem() { Type_Param = 0 });
             bsPar.DataSource = null;
             bsPar.DataSource = items;
-            counters?.Fun1();
+            counters?.CountersChanged();
         }
 
         /// <summary>
@@ -350,7 +350,7 @@ namespace DisplayConfigure
         {
             if (e.RowHandle < 0 || e.Column != gType_Param) return;
             (gvPar.GetRow(e.RowHandle) as ParItem).Type_Param = (int?)e.Value;
-            counters?.Fun1();
+            counters?.CountersChanged();
         }
     }
 }

@@ -165,7 +165,7 @@ namespace DisplayConfigure
   }
   #endregion
   #region Обработка числового ввода
-  public bool Is_Char_For_Float(char ch)
+  public bool Is_Not_Char_For_Float(char ch)
   {
    // True means the key is blocked; 8 is Backspace.
    bool cond = !Char.IsDigit(ch) && ch != 8 && ch != ',' && ch != '-' && ch != '.';
@@ -173,21 +173,21 @@ namespace DisplayConfigure
   }
   private void repItFloat_KeyPress(object sender, KeyPressEventArgs e)
   {
-   if (Is_Char_For_Float(e.KeyChar)) e.Handled = true;
+   if (Is_Not_Char_For_Float(e.KeyChar)) e.Handled = true;
   }
   #endregion
-  private void button1_Click(object sender, EventArgs e)
+  private void btClearFunc_Click(object sender, EventArgs e)
   {
    Clear_grid();
   }
   private void teCoeff_KeyPress(object sender, KeyPressEventArgs e)
   {
-   if (Is_Char_For_Float(e.KeyChar)) e.Handled = true;
+   if (Is_Not_Char_For_Float(e.KeyChar)) e.Handled = true;
   }
 
   private void teOffSet_KeyPress(object sender, KeyPressEventArgs e)
   {
-   if (Is_Char_For_Float(e.KeyChar)) e.Handled = true;
+   if (Is_Not_Char_For_Float(e.KeyChar)) e.Handled = true;
   }
 
   // преобразовывать запятую в точку
@@ -449,7 +449,7 @@ namespace DisplayConfigure
   this.btClearFunc.TabIndex = 47;
   this.btClearFunc.Text = "Очистить";
   this.btClearFunc.UseVisualStyleBackColor = false;
-  this.btClearFunc.Click += new System.EventHandler(this.button1_Click);
+  this.btClearFunc.Click += new System.EventHandler(this.btClearFunc_Click);
   // 
   // PageFunc
   // 

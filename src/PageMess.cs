@@ -216,7 +216,7 @@ namespace DisplayConfigure
 			MemoryStream ms = new MemoryStream(bufferResponse);
 
 			items.Clear();
-			System.Text.Encoding ee19 = System.Text.Encoding.GetEncoding(1251);
+			System.Text.Encoding cp1251 = System.Text.Encoding.GetEncoding(1251);
 			// Each of the eight records is 80 bytes: four single bytes, two 4-byte floats, then
 			// Porog, the condition byte, Sound, the high byte of Sub_Param and 64 bytes of text.
 			// DataSave writes the same order, so a change here needs the matching change there.
@@ -246,7 +246,7 @@ namespace DisplayConfigure
 				ms.Read(b4, 0, 64);
 				// Text is decoded as code page 1251 whatever the system's default code page is. The
 				// zero bytes that pad it go too (Trim() keeps them).
-				mess.Message = ee19.GetString(b4).Trim('\0').Trim();
+				mess.Message = cp1251.GetString(b4).Trim('\0').Trim();
 				items.Add(mess);
 			}
 			bsMess.DataSource = null;

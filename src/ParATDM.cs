@@ -322,7 +322,7 @@ namespace DisplayConfigure
         }
 
         // используется для обновления состояния элементов DUT - счетчиков
-        public void Fun1() => Counters_Update();
+        public void CountersChanged() => Counters_Update();
 
         /// <summary>
         /// Clears only the table of the screen on the selected tab.

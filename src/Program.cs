@@ -24,7 +24,7 @@ namespace DisplayConfigure
         internal static int currentDeviceVersion;
         /// <summary>Points of a calibration table: 100, or 17 on an old display.</summary>
         internal static int TARItemCount = 100;
-        internal static string tempVersion;
+        internal static string currentDeviceVersionText;
 
         [STAThread]
         static void Main()

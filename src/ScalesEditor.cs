@@ -80,13 +80,13 @@ public partial class ScalesEditor : BaseControl {
               var cntrFiltr = section.GetKey($"Cntr{channelID}Fltr");
               if (cntrFiltr != null) {
                 tokens = cntrFiltr.Value.Split(',');
-                int VAR = int.Parse(tokens[7]);
+                int filterFlags = int.Parse(tokens[7]);
                 // The low two bits of token 10 equal to 2 give Params 1 (e.g. 6 & 3 = 2); otherwise
                 // bit 7 of token 7 picks 0 if set, 2 if clear.
                 container.Params = (int.Parse(tokens[10]) & 3) == 2
                   ? 1
                   : -1;
-                if (container.Params < 0) container.Params = (VAR & 0x80) == 0x80 ? 0 : 2;
+                if (container.Params < 0) container.Params = (filterFlags & 0x80) == 0x80 ? 0 : 2;
               }
             }
           }

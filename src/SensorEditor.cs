@@ -50,21 +50,21 @@ namespace DisplayConfigure
             // Layout: Int32 maximum, one byte divisor, one byte warning level, then four scale
             // blocks. scaleEditor.DataLoad returns the offset just after the block it read.
             int from = 0;
-            int num = BitConverter.ToInt32(bufferResponse, from);
+            int scaleMax = BitConverter.ToInt32(bufferResponse, from);
             from += 4;
-            if (num < 0)
-                num = 0;
-            byte num2 = bufferResponse[from++];
+            if (scaleMax < 0)
+                scaleMax = 0;
+            byte scaleDivisor = bufferResponse[from++];
             // 0xFF becomes 1, the divisor spinner's minimum.
-            if (num2 == byte.MaxValue)
-                num2 = 1;
-            byte num3 = bufferResponse[from++];
+            if (scaleDivisor == byte.MaxValue)
+                scaleDivisor = 1;
+            byte alarmPercent = bufferResponse[from++];
             // 0xFF becomes 0, which the spinner's tooltip describes as warnings off.
-            if (num3 == byte.MaxValue)
-                num3 = 0;
-            this.seSCALE_MAX.Value = (decimal)num;
-            this.seSCALE_DIV.Value = (decimal)num2;
-            this.seALARM_PERCENT.Value = (decimal)num3;
+            if (alarmPercent == byte.MaxValue)
+                alarmPercent = 0;
+            this.seSCALE_MAX.Value = (decimal)scaleMax;
+            this.seSCALE_DIV.Value = (decimal)scaleDivisor;
+            this.seALARM_PERCENT.Value = (decimal)alarmPercent;
             for (int index = 0; index < 4; ++index)
             {
                 from = this.scaleEditor.DataLoad(bufferResponse, from);

@@ -125,7 +125,7 @@ namespace DisplayConfigure.Tests
                     Assert.Equal(1, App.Get<ComboBox>(linear, "cbTypePreobr").SelectedIndex);
                     Assert.Equal(("1.5", "-0.75"), (App.Get<TextEdit>(linear, "teCoeff").Text, App.Get<TextEdit>(linear, "teOffSet").Text));
                 });
-                app.Click("button1_Click", table);
+                app.Click("btClearFunc_Click", table);
                 app.Do(() => Assert.All(table.Values, p => Assert.Equal("", p.D_Y)));
                 // A coefficient of all ones (NaN) loads, and is written back as NaN.
                 app.Do(() =>

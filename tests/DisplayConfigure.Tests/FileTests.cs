@@ -196,7 +196,7 @@ namespace DisplayConfigure.Tests
                 app.AnswerFile(Path.Combine(dir, "badge.png"));
                 app.Click("sbSaveToFile_Click");
                 app.AnswerFile(Path.Combine(dir, "badge.png"));
-                app.Click("btnBadgeRead_Click");
+                app.Click("btnFileBadgeRead_Click");
 
                 // A name typed without its type takes the dialog's.
                 SaveAs(app, Path.Combine(dir, "conf"));
