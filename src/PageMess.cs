@@ -186,17 +186,17 @@ namespace DisplayConfigure
 
 				// Discards pending bytes so the reply read below belongs to this request.
 				Driver.Purge(Device);
-				int writeBytes = Write(Encoding.Default.GetBytes("MESSAGE_READ;"));
+				Write(Encoding.Default.GetBytes(CMD_MESSAGE_READ));
 
 				// Gives the device time to answer before the fixed 640-byte block is read.
 				Thread.Sleep(150);
 				// A reply shorter than the full 640-byte table is not parsed. It is logged as text
 				// instead.
-				byte[] bufferResponse = Read(640);
+				byte[] bufferResponse = Read(DATA_LENGTH);
 
 				if (bufferResponse == null)
 					log(Strings.FormatResponse, new object[] { "NULL" });
-				else if (bufferResponse.Length >= 640)
+				else if (bufferResponse.Length >= DATA_LENGTH)
 					DataLoad(bufferResponse);
 				else
 					log(Strings.FormatResponse, new object[] { Encoding.Default.GetString(bufferResponse) });
@@ -220,7 +220,7 @@ namespace DisplayConfigure
 			// Each of the eight records is 80 bytes: four single bytes, two 4-byte floats, then
 			// Porog, the condition byte, Sound, the high byte of Sub_Param and 64 bytes of text.
 			// DataSave writes the same order, so a change here needs the matching change there.
-			for (int n = 0; n < 8; ++n)
+			for (int n = 0; n < MESSAGE_MAX; ++n)
 			{
 				MesItem mess = new MesItem();
 				byte[] b4 = new byte[64];
@@ -237,7 +237,7 @@ namespace DisplayConfigure
 				// Bits 0–1 carry the condition and bit 7 the "show on top" flag; bits 2–6 are
 				// dropped.
 				mess.Condition = b4[0] & 0x3;
-				mess.ShowUp = ((b4[0] & 0x80) == 0x80 ? 1 : 0) != 0;
+				mess.ShowUp = (b4[0] & 0x80) == 0x80;
 				mess.Sound = ms.ReadByte();
 				mess.Reserve = ms.ReadByte();
 				// The byte in the Reserve slot is the high part of Sub_Param, e.g. low byte 44
@@ -263,7 +263,7 @@ namespace DisplayConfigure
 				log("Запись сообщений", new object[0]);
 				using (MemoryStream ms = new MemoryStream())
 				{
-					byte[] msg = Encoding.Default.GetBytes("MESSAGE_WRITE");
+					byte[] msg = Encoding.Default.GetBytes(CMD_MESSAGE_WRITE);
 					ms.Write(msg, 0, msg.Length);
 					// The header is padded to exactly 10 bytes, so the 640-byte table always
 					// starts at the same offset.
@@ -307,11 +307,11 @@ namespace DisplayConfigure
 
 			// Pads to eight entries so the block is always 640 bytes; entries past the eighth are
 			// never sent.
-			if (items.Count < 8)
-				while (items.Count < 8)			
+			if (items.Count < MESSAGE_MAX)
+				while (items.Count < MESSAGE_MAX)			
 					items.Add(new MesItem());
 
-			for (int n = 0; n < 8; ++n)
+			for (int n = 0; n < MESSAGE_MAX; ++n)
 			{
 				// Type_Param must have a value here. Otherwise the exception ends the write and
 				// save() logs it. Values above 255 lose their high bits in every byte cast below.
@@ -350,11 +350,11 @@ namespace DisplayConfigure
 			if (items == null)
 				items = new List<MesItem>();
 
-			if (items.Count < 8)
-				while (items.Count < 8)
+			if (items.Count < MESSAGE_MAX)
+				while (items.Count < MESSAGE_MAX)
 					items.Add(new MesItem());
 			System.Text.StringBuilder sb1 = new System.Text.StringBuilder();
-			for (int n = 0; n < 8; ++n)
+			for (int n = 0; n < MESSAGE_MAX; ++n)
 			{
 				// Each row spans two lines: the numeric fields, then the message text, which may
 				// itself contain line breaks.
@@ -382,7 +382,7 @@ namespace DisplayConfigure
 		public void Clear_grid()
 		{
 			items.Clear();
-			for (int n = 0; n < 8; n++)
+			for (int n = 0; n < MESSAGE_MAX; n++)
 			{
 				MesItem mess = new MesItem();
 				mess.Type_Param = 0;
@@ -401,7 +401,7 @@ namespace DisplayConfigure
 		public void Set_page_def()
 		{
 			items.Clear();
-			for (int n = 0; n < 8; n++)
+			for (int n = 0; n < MESSAGE_MAX; n++)
 			{
 				MesItem mess = new MesItem();
 				mess.Type_Param = Def_Messages[n].Type_Param;
@@ -417,7 +417,7 @@ namespace DisplayConfigure
 				mess.Message = Def_Messages[n].Message;
 				// The flag comes from bit 7 of the sample condition, mirroring how DataLoad
 				// decodes the device byte.
-				mess.ShowUp = ((Def_Messages[n].Condition & 128) == 128 ? 1 : 0) != 0;
+				mess.ShowUp = (Def_Messages[n].Condition & 128) == 128;
 				items.Add(mess);
 			}
 			bsMess.DataSource = null;

@@ -142,16 +142,16 @@ namespace DisplayConfigure
                 for (int k = 0; k < STATUSES_IN_GROUPE; k++)
                 {
                 // The byte cast keeps the low 8 bits; the listed icon IDs go up to 32.
-                dataForExport.WriteByte((Byte)st[(int)k].Icon);
-                dataForExport.WriteByte((Byte)st[(int)k].Bits);
+                dataForExport.WriteByte((Byte)st[k].Icon);
+                dataForExport.WriteByte((Byte)st[k].Bits);
                 dataForExport.Write(new byte[2], 0, 2);
-                Byte[] data = BitConverter.GetBytes((Int32)st[(int)k].DelayAlarm);
+                Byte[] data = BitConverter.GetBytes(st[k].DelayAlarm);
                 dataForExport.Write(data, 0, data.Length);
-                    if (String.IsNullOrEmpty(st[(int)k].DescrStatus))
+                    if (String.IsNullOrEmpty(st[k].DescrStatus))
                     {
                     dataForExport.Write(new byte[STATUS_DESC_LEN], 0, STATUS_DESC_LEN);
                     }
-                    else dataForExport.strToFix(st[(int)k].DescrStatus, STATUS_DESC_LEN, false);
+                    else dataForExport.strToFix(st[k].DescrStatus, STATUS_DESC_LEN, false);
                 }
             return dataForExport.ToArray();
         }

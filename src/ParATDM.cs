@@ -1,14 +1,12 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using USBDevices;
-using DevExpress.XtraEditors;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using System.IO;
 using System.Globalization;
 
@@ -169,7 +167,7 @@ namespace DisplayConfigure
                 if (Program.LogDetailed) log(FMain.SEPARATOR);
                 log(Strings.ReadParameters);
                 Driver.Purge(Device);
-                int cnt = Write(System.Text.Encoding.Default.GetBytes(CMD_PARAM_READ));
+                Write(System.Text.Encoding.Default.GetBytes(CMD_PARAM_READ));
                 // Gives the device time to reply before reading.
                 System.Threading.Thread.Sleep(150);
 
@@ -208,7 +206,7 @@ namespace DisplayConfigure
                     byte[] buff = System.Text.Encoding.Default.GetBytes(CMD_PARAM_WRITE);
                     ms.Write(buff, 0, buff.Length);
 
-                    ms.strToFix("=0000    ;", COUNTERS_MAX);
+                    ms.strToFix("=0000    ;", 10);
 
                     byte[] data = DataSave();
                     ms.Write(data, 0, data.Length);

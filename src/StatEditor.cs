@@ -63,7 +63,7 @@ namespace DisplayConfigure
                 // Purging before the command keeps bytes left from earlier exchanges out of this
                 // response.
                 Driver.Purge(this.Device);  // Очищаем буфер порта
-                int writeResult = this.Write(System.Text.Encoding.Default.GetBytes(CMD_STATUSES_READ));
+                this.Write(System.Text.Encoding.Default.GetBytes(CMD_STATUSES_READ));
                 System.Threading.Thread.Sleep(150);
                 var bytes = this.Read(DATA_LENGTH * 8);
                 if (bytes == null)
@@ -133,7 +133,7 @@ namespace DisplayConfigure
                 {
                     if (bufferResponse.Length == 4)
                     {
-                        if (Program.LogDetailed) this.log(Strings.FormatResponseConfirmed, (int)4);
+                        if (Program.LogDetailed) this.log(Strings.FormatResponseConfirmed, 4);
                     }
                     else this.log(Strings.FormatResponse, System.Text.Encoding.Default.GetString(bufferResponse).Trim('\0'));
                 }

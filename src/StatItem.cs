@@ -12,16 +12,15 @@ namespace DisplayConfigure
         /// <summary>
         /// Any value but 1 clears the flag; other bits stay.
         /// </summary>
-        public int D_ViewGroupe { get { var FL = (Bits & 0x01) == 0x01 ? 1 : 0; return FL; } set { if (value == 1) Bits = Bits | 0x01; else Bits = Bits & ~0x01; } }
-        public int D_ViewTimer { get { var FL = (Bits & 0x02) == 0x02 ? 1 : 0; return FL; } set { if (value == 1) Bits = Bits | 0x02; else Bits = Bits & ~0x02; } }
-        public int D_InverseColor { get { var FL = (Bits & 0x04) == 0x04 ? 1 : 0; return FL; } set { if (value == 1) Bits = Bits | 0x04; else Bits = Bits & ~0x04; } }
+        public int D_ViewGroupe { get { return (Bits & 0x01) == 0x01 ? 1 : 0; } set { if (value == 1) Bits = Bits | 0x01; else Bits = Bits & ~0x01; } }
+        public int D_ViewTimer { get { return (Bits & 0x02) == 0x02 ? 1 : 0; } set { if (value == 1) Bits = Bits | 0x02; else Bits = Bits & ~0x02; } }
+        public int D_InverseColor { get { return (Bits & 0x04) == 0x04 ? 1 : 0; } set { if (value == 1) Bits = Bits | 0x04; else Bits = Bits & ~0x04; } }
         public DateTime D_DelayAlarm
         {
             get
             {
                 // Read back as that time on 1970-01-01.
-                var Del = DateTimeOffset.FromUnixTimeSeconds(DelayAlarm).DateTime;
-                return Del;
+                return DateTimeOffset.FromUnixTimeSeconds(DelayAlarm).DateTime;
             }
             set
             {
