@@ -51,12 +51,12 @@ namespace DisplayConfigure
                 Driver.Purge(Device);
                 
                 /// Запрос функций
-                int bytesToWrite = Write(Encoding.Default.GetBytes(string.Format(CMD_FUNCT_READ, index + 1)));
+                Write(Encoding.Default.GetBytes(string.Format(CMD_FUNCT_READ, index + 1)));
 
                 System.Threading.Thread.Sleep(150);
                 // One block is four function records of 810 bytes, so 3240 bytes are expected. A
                 // shorter reply is logged as text and no page is updated.
-                int bytesToRead = 810 * 4;
+                int bytesToRead = FUNC_DATA_LENGTH * 4;
                 var buff = Read(bytesToRead);
                 if (buff == null)
                     log(Strings.FormatResponse, @"NULL");

@@ -168,8 +168,7 @@ namespace DisplayConfigure
   public bool Is_Not_Char_For_Float(char ch)
   {
    // True means the key is blocked; 8 is Backspace.
-   bool cond = !Char.IsDigit(ch) && ch != 8 && ch != ',' && ch != '-' && ch != '.';
-   return cond;
+   return !Char.IsDigit(ch) && ch != 8 && ch != ',' && ch != '-' && ch != '.';
   }
   private void repItFloat_KeyPress(object sender, KeyPressEventArgs e)
   {

@@ -523,7 +523,7 @@ namespace DisplayConfigure
                 if (Program.LogDetailed) log(FMain.SEPARATOR);
                 log(Strings.ReadParameters);
                 Driver.Purge(Device);
-                var length = Write(Encoding.Default.GetBytes(CMD_PARAM_READ));
+                Write(Encoding.Default.GetBytes(CMD_PARAM_READ));
                 // The reply is read only after a fixed 150 ms pause following the request.
                 Thread.Sleep(150);
                 var response = Read(DATA_LENGTH);

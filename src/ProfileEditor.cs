@@ -263,16 +263,12 @@ namespace DisplayConfigure {
                 // This switch covers the subject, message and answer grids and the subject clear
                 // button. Recipients, phones and the answer clear button are handled by
                 // IsReadOnlyData.
-                bool b;
-                var bebo = gvSUBJ.OptionsBehavior;
-                var bebm = gvMSG.OptionsBehavior;
-                gvANSWERS.OptionsBehavior.Editable = b = !value;
-                bebm.Editable = b; bebo.Editable = b;
-                var oeo = gvSUBJ.OptionsBehavior;
-                var oem = gvMSG.OptionsBehavior;
-                gvANSWERS.OptionsBehavior.ReadOnly = b = value;
-                oem.ReadOnly = b; ;
-                oeo.ReadOnly = b;
+                gvANSWERS.OptionsBehavior.Editable = !value;
+                gvMSG.OptionsBehavior.Editable = !value;
+                gvSUBJ.OptionsBehavior.Editable = !value;
+                gvANSWERS.OptionsBehavior.ReadOnly = value;
+                gvMSG.OptionsBehavior.ReadOnly = value;
+                gvSUBJ.OptionsBehavior.ReadOnly = value;
 
                 btnSUBJ_CLEAR.Enabled = !value;
             }

@@ -125,7 +125,7 @@ namespace DisplayConfigure
                 // Purging first keeps leftover bytes from an earlier exchange out of this reply.
                 Driver.Purge(Device);
 
-                int l = Write(Encoding.Default.GetBytes(string.Format(CMD_READ, index + 1)));
+                Write(Encoding.Default.GetBytes(string.Format(CMD_READ, index + 1)));
                 System.Threading.Thread.Sleep(150);
                 // Only a full 1436-byte reply is loaded; anything else is logged and leaves the
                 // profile unchanged.
