@@ -191,7 +191,7 @@ public partial class ScalesEditor : BaseControl {
       // Purging first keeps stale input from being read as this reply.
       Driver.Purge(Device);
       // For index 0 this sends "SCALE_READ_1;".
-      var written = Write(Encoding.Default.GetBytes(string.Format(CMD_SCALE_READ, index + 1)));
+      Write(Encoding.Default.GetBytes(string.Format(CMD_SCALE_READ, index + 1)));
       // This wait gives the device time to start answering before Read.
       Thread.Sleep(150);
       var length = Program.IsOLDDevice
@@ -222,7 +222,6 @@ public partial class ScalesEditor : BaseControl {
 
   internal string DataSaveText() {
     var sb = new System.Text.StringBuilder();
-    var editors = new[] { sensorEditor1, sensorEditor2, sensorEditor3, sensorEditor4 };
     for (var i = 0; i < editors.Length; i++) sb.AppendLine(editors[i].DataSaveText(i));
     return sb.ToString();
   }
@@ -252,7 +251,7 @@ public partial class ScalesEditor : BaseControl {
         ms.strToFix(";", 1);
       }
       ms.writeBuff(currentEditor.DataSave());
-      var written = Write(ms.ToArray());
+      Write(ms.ToArray());
       Thread.Sleep(50);
       var raw = Read(4);
       if (raw == null)

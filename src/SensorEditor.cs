@@ -4,7 +4,6 @@ using DisplayConfigure.Properties;
 using System;
 using System.IO;
 using System.Windows.Forms;
-using DevExpress.XtraPrinting;
 using System.Data;
 
 namespace DisplayConfigure
@@ -62,9 +61,9 @@ namespace DisplayConfigure
             // 0xFF becomes 0, which the spinner's tooltip describes as warnings off.
             if (alarmPercent == byte.MaxValue)
                 alarmPercent = 0;
-            this.seSCALE_MAX.Value = (decimal)scaleMax;
-            this.seSCALE_DIV.Value = (decimal)scaleDivisor;
-            this.seALARM_PERCENT.Value = (decimal)alarmPercent;
+            this.seSCALE_MAX.Value = scaleMax;
+            this.seSCALE_DIV.Value = scaleDivisor;
+            this.seALARM_PERCENT.Value = alarmPercent;
             for (int index = 0; index < 4; ++index)
             {
                 from = this.scaleEditor.DataLoad(bufferResponse, from);
@@ -105,8 +104,8 @@ namespace DisplayConfigure
             strBuffer.AppendLine(";Scale params: divisor,scalemax,alarm_percent");
             // The text order is divisor, maximum, warning level, which differs from the binary
             // header order.
-            strBuffer.AppendLine(string.Format("Scale[{0}]Params={1},{2},{3}", (object)scaleNumber, (object)(int)this.seSCALE_DIV.Value,
-                (object)(int)this.seSCALE_MAX.Value, (object)(int)this.seALARM_PERCENT.Value));
+            strBuffer.AppendLine(string.Format("Scale[{0}]Params={1},{2},{3}", scaleNumber, (int)this.seSCALE_DIV.Value,
+                (int)this.seSCALE_MAX.Value, (int)this.seALARM_PERCENT.Value));
             var length = Program.IsOLDDevice ? 80 : 412;
             for (int i = 0; i < this.editorValues.Length; ++i)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System;
 using System.Collections;
-using DevExpress.XtraGrid.Views.Layout;
 
 namespace DisplayConfigure
 {

@@ -72,14 +72,3 @@ namespace DevExpress.Export
 {
     public enum PasteMode { Default, Update }
 }
-
-// Namespaces that the program names only in `using` lines.
-namespace DevExpress.XtraGrid.Views.Layout
-{
-    internal class NamespaceMarker { }
-}
-
-namespace DevExpress.XtraPrinting
-{
-    internal class NamespaceMarker { }
-}
