@@ -334,8 +334,7 @@ namespace DisplayConfigure
                 ms.Write(b, 0, b.Length);
             }
 
-            var res = ms.ToArray();
-            return res;
+            return ms.ToArray();
         }
 
         /// <summary>
@@ -356,8 +355,7 @@ namespace DisplayConfigure
             }
             // Written after the camera lines, as "type,sensor" values.
             sb.AppendLine($"ExternalDevices={(int)rgEXTPANEL_TYPE.EditValue},{(int)rgEXTPANEL_TEMP.EditValue}");
-            string res = sb.ToString();
-            return res;
+            return sb.ToString();
         }
 
 
@@ -446,7 +444,7 @@ namespace DisplayConfigure
                 log(Strings.ReadExtDevices);
                 // Purges the link before sending, so leftover bytes are not taken as the reply.
                 Driver.Purge(Device);
-                int res = Write(Encoding.Default.GetBytes(CMD_EPANEL_READ));
+                Write(Encoding.Default.GetBytes(CMD_EPANEL_READ));
                 // Gives the unit time to prepare the 570-byte reply before reading.
                 Thread.Sleep(150);
                 // 570 bytes is the whole block that DataLoad parses: 2 selector bytes + 16 cameras

@@ -864,7 +864,7 @@ namespace DisplayConfigure
                                 
                 this.badge = badge565;
                 
-                // The previous image is disposed before the new 565 bitmap takes its place. After
+                // The previous image is disposed before the new bitmap takes its place. After
                 // this, badge points to the bitmap read from the device.
                 labBadge.Image?.Dispose();
                 this.labBadge.Size = this.badge.Size;
@@ -984,11 +984,11 @@ namespace DisplayConfigure
                     {
                         // The second half of row y starts 1200 bytes into the row, after the 400
                         // pixels written by the first request.
-                        if (ret != null) Array.Copy(swapBlueGreen(ret), 0, lastBuffer, (2400 * y) + (1200), ret.Length);
+                        if (ret != null) Array.Copy(swapBlueGreen(ret), 0, lastBuffer, (2400 * y) + HALF_LINE_LENGTH, ret.Length);
                     }
                     else
                     {
-                        if (ret != null) Array.Copy(swapRedBlue(ret), 0, lastBuffer, (2400 * y) + (1200), ret.Length);
+                        if (ret != null) Array.Copy(swapRedBlue(ret), 0, lastBuffer, (2400 * y) + HALF_LINE_LENGTH, ret.Length);
                     }
                     if (Program.LogDetailed) if (y % 10 == 0) log("Линия #{0}", y);
                 }
@@ -1277,7 +1277,6 @@ namespace DisplayConfigure
                 }
                 else
                 {
-                    StringBuilder sDev = new StringBuilder();
                     if (task.Result != null && task.Result.Length != 0)
                     {
                         for (int i = 0; i < task.Result.Length; i++)
@@ -1288,7 +1287,6 @@ namespace DisplayConfigure
                             // btnOPEN_Click and below from failing.
                             if (int.TryParse(task.Result[i].Serial, out currentDeviceSerial) && currentDeviceSerial >= 4000_000 && currentDeviceSerial < 4130_000)
                             {
-                                sDev.Append("," + task.Result[i].Serial);
                                 lbDEVICES.Items.Add(task.Result[i].Serial);                            
                             }
                         }

@@ -193,7 +193,7 @@ namespace DisplayConfigure
                 addFwVer[i] = 0;
             ret.Add(43);
             ret.AddRange(BitConverter.GetBytes(28));
-            ret.AddRange(BitConverter.GetBytes((UInt32)sn));
+            ret.AddRange(BitConverter.GetBytes(sn));
             ret.Add((byte)FwUpdateModes.queryPieceStableFW);
             ret.AddRange(Encoding.ASCII.GetBytes(fwHeader.fwVersion.sourceVersion));
             ret.AddRange(addFwVer);

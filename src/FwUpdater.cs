@@ -4,7 +4,6 @@ using System.Diagnostics;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net.NetworkInformation;
 using System.Text;
 using System.Threading;
 using System.Threading.Tasks;
@@ -64,7 +63,6 @@ namespace DisplayConfigure
         internal async Task ExecuteAsync()
         {
             var cancToken = FwUpdateClientCancToken.Token;
-            var ping = new Ping();
 
             await ServerWork.TryConnectToServer();
 
@@ -255,7 +253,7 @@ namespace DisplayConfigure
         {
             var  byteList = new List<byte>();
             DateTime dt = new DateTime(1970, 1, 1);
-            dt = dt.AddSeconds(fwFileHeader.fwDate); ;
+            dt = dt.AddSeconds(fwFileHeader.fwDate);
 
             string fwDate = dt.ToString("dd.MM.yyyy HH:mm:ss", CultureInfo.InvariantCulture);
 
@@ -278,7 +276,7 @@ namespace DisplayConfigure
             byte[] arrayFwFile = byteList.ToArray();
             ushort checkSumm = CRC.cheksumm(arrayFwFile, (ushort)arrayFwFile.Length);
 
-            Array.Copy(BitConverter.GetBytes(checkSumm), 0, arrayFwFile, 4, (ushort)(2)); // Запись байтов контрольной суммы
+            Array.Copy(BitConverter.GetBytes(checkSumm), 0, arrayFwFile, 4, 2); // Запись байтов контрольной суммы
 
             return arrayFwFile;
         }

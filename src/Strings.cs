@@ -403,8 +403,7 @@ namespace DisplayConfigure {
             // This pattern has two slots, and {1} sits in angle brackets right after {0}. For
             // example, arguments "OK" and 5 give "...: OK<5>". With only one argument,
             // string.Format throws FormatException because {1} has nothing to fill it. A
-            // translation may move {0} and {1} but must not add {2}, because callers supply only
-            // two values.
+            // translation may move {0} and {1} but must not add {2}.
             get {
                 return ResourceManager.GetString("FormatResponseConfirmed", resourceCulture);
             }
