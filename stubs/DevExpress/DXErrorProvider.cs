@@ -39,7 +39,7 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             control.Validating += (s, e) =>
             {
                 if (ValidationMode != ValidationMode.Auto) return;
-                object value = control is BaseEdit be ? be.EditValue : control is SpinEdit se ? se.Value : (object)control.Text;
+                object value = control is BaseEdit be ? be.EditValue : control is SpinEdit se ? se.Value : control.Text;
                 errors.SetError(control, rule.Validate(control, value) ? "" : rule.ErrorText);
             };
         }

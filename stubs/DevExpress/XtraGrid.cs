@@ -613,7 +613,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
             /// <summary>
             /// The list opens on the cell's own value, or on none (Mono selects it only among unbound
-            /// items, and the list kept the last pick, which leaving the cell then took).
+            /// items; else the list would keep the last pick, which leaving the cell would take).
             /// </summary>
             public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
             {

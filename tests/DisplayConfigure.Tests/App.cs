@@ -50,7 +50,7 @@ namespace DisplayConfigure.Tests
             thread.Start();
             WaitFor(() => Application.OpenForms.Count > 0 && Application.OpenForms[0].IsHandleCreated);
             Main = (FMain)Application.OpenForms[0];
-            // FMain_Load ends by naming the menu items.
+            // FMain_Load names the menu items.
             WaitFor(() => Do(() => Get<ToolStripMenuItem>("tsiNEW").Text == Strings.FileNew));
             if (displays != "")
                 WaitForLog(Strings.Completed);
