@@ -108,7 +108,7 @@ namespace DisplayConfigure
             this.tssDEVICE_VERSION = new System.Windows.Forms.ToolStripStatusLabel();
             this.ceAUTO = new DevExpress.XtraEditors.CheckEdit();
             this.gridView1 = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.label1 = new System.Windows.Forms.Label();
+            this.labDEVICE_TYPE = new System.Windows.Forms.Label();
             this.timer1 = new System.Windows.Forms.Timer(this.components);
             this.statEditor1 = new DisplayConfigure.StatEditor();
             ((System.ComponentModel.ISupportInitialize)(this.splitContainerControl1)).BeginInit();
@@ -873,17 +873,17 @@ namespace DisplayConfigure
             // 
             this.gridView1.Name = "gridView1";
             // 
-            // label1
+            // labDEVICE_TYPE
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.WhiteSmoke;
-            this.label1.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.label1.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
-            this.label1.Location = new System.Drawing.Point(466, 5);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(108, 16);
-            this.label1.TabIndex = 7;
-            this.label1.Text = "Тип устройства";
+            this.labDEVICE_TYPE.AutoSize = true;
+            this.labDEVICE_TYPE.BackColor = System.Drawing.Color.WhiteSmoke;
+            this.labDEVICE_TYPE.Font = new System.Drawing.Font("Tahoma", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.labDEVICE_TYPE.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(0)))), ((int)(((byte)(192)))), ((int)(((byte)(0)))));
+            this.labDEVICE_TYPE.Location = new System.Drawing.Point(466, 5);
+            this.labDEVICE_TYPE.Name = "labDEVICE_TYPE";
+            this.labDEVICE_TYPE.Size = new System.Drawing.Size(108, 16);
+            this.labDEVICE_TYPE.TabIndex = 7;
+            this.labDEVICE_TYPE.Text = "Тип устройства";
             // 
             // timer1
             // 
@@ -903,7 +903,7 @@ namespace DisplayConfigure
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1085, 729);
-            this.Controls.Add(this.label1);
+            this.Controls.Add(this.labDEVICE_TYPE);
             this.Controls.Add(this.ceAUTO);
             this.Controls.Add(this.statusStrip1);
             this.Controls.Add(this.splitContainerControl2);
@@ -1024,7 +1024,7 @@ namespace DisplayConfigure
         private ParametersEditor paramTKDM;
         private XtraTabPage pageConfigTKDM;
         private SimpleButton btnFileBadgeRead;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label labDEVICE_TYPE;
         private SimpleButton butSaveBudge;
         private SimpleButton butLoadBudge;
         private System.Windows.Forms.GroupBox gbBange;

@@ -143,8 +143,8 @@ namespace DisplayConfigure
             pageParATDM.PageVisible = false;
             pageConfigTKDM.PageVisible = false;
             gbBange.Visible = false;
-            label1.Visible = true;
-            label1.Text = "";
+            labDEVICE_TYPE.Visible = true;
+            labDEVICE_TYPE.Text = "";
             ceAutoOpen.Checked = true;
             // Polling is started by rescanCompleted, not here.
             timerRESCAN.Stop();
@@ -179,18 +179,18 @@ namespace DisplayConfigure
                     // "?????" branch.
                     Program.currentDeviceVersion = m.Success ? int.Parse(m.Groups[2].Value) * 100 + int.Parse(m.Groups[3].Value) : 0;
                     if (m.Groups[1].Value == "AGDS")
-                    { label1.Text = "АвтоГРАФ-ИНФО"; }
+                    { labDEVICE_TYPE.Text = "АвтоГРАФ-ИНФО"; }
                     else
                     if (m.Groups[1].Value == "AGDM")
-                    { label1.Text = "АвтоГРАФ-ИНФО-Мини"; }
+                    { labDEVICE_TYPE.Text = "АвтоГРАФ-ИНФО-Мини"; }
                     else
                     if (m.Groups[1].Value == "TKDM")
-                    { label1.Text = "АвтоГРАФ-ИНФО-Мини 2"; }
+                    { labDEVICE_TYPE.Text = "АвтоГРАФ-ИНФО-Мини 2"; }
                     else
                     if (m.Groups[1].Value == "ATDM")
-                    { label1.Text = "ТК-ИНФО Мини"; }
+                    { labDEVICE_TYPE.Text = "ТК-ИНФО Мини"; }
                     else
-                    { label1.Text = "?????"; }
+                    { labDEVICE_TYPE.Text = "?????"; }
 
                     // The thresholds use the same packing: 2_00 is 2.00 and 5_00 is 5.00. Old
                     // devices get a 17-item TAR table, and all others get 100.
@@ -1000,7 +1000,7 @@ namespace DisplayConfigure
             else
             {
                 counter++;
-                label1.Text = "Procedures Run: " + counter;
+                labDEVICE_TYPE.Text = "Procedures Run: " + counter;
             }
         }
 
@@ -1093,7 +1093,7 @@ namespace DisplayConfigure
                     }
                     if (lbDEVICES.Items.Count == 0 | bClose)
                     {
-                        label1.Text = "";
+                        labDEVICE_TYPE.Text = "";
                         if (Program.IsDeviceOpen)
                         {
                             btnCLOSE_Click(null, null);

@@ -165,8 +165,8 @@ namespace DisplayConfigure
             pageConfigTKDM.PageVisible = false;
             gbBange.Visible = false;
 
-            label1.Visible = true;
-            label1.Text = "";
+            labDEVICE_TYPE.Visible = true;
+            labDEVICE_TYPE.Text = "";
             this.ceAutoOpen.Checked = true;
             
             // Polling is started by rescanCompleted, not here.
@@ -211,11 +211,11 @@ namespace DisplayConfigure
 
                 if ( m.Groups[1].Value == "AGDM")
                 {
-                    label1.Text = "АвтоГРАФ-ИНФО-Мини";
+                    labDEVICE_TYPE.Text = "АвтоГРАФ-ИНФО-Мини";
                 }
                 else if (m.Groups[1].Value == "AGDS")
                 {
-                    label1.Text = "АвтоГРАФ-ИНФО";
+                    labDEVICE_TYPE.Text = "АвтоГРАФ-ИНФО";
                     if (Program.currentDeviceVersion < 500)
                         Program.IsOLDDevice = true;
                     else
@@ -223,15 +223,15 @@ namespace DisplayConfigure
                 }
                 else if (m.Groups[1].Value == "TKDM")
                 {
-                    label1.Text = "АвтоГРАФ-ИНФО-Мини 2";
+                    labDEVICE_TYPE.Text = "АвтоГРАФ-ИНФО-Мини 2";
                 }
                 else if (m.Groups[1].Value == "ATDM")
                 {
-                    label1.Text = "ТК-ИНФО Мини";
+                    labDEVICE_TYPE.Text = "ТК-ИНФО Мини";
                 }
                 else
                 {
-                    label1.Text = "?????";
+                    labDEVICE_TYPE.Text = "?????";
                 }
 
                 
@@ -707,7 +707,7 @@ namespace DisplayConfigure
             Application.DoEvents();
 
             // 44 × 44 pixels at 2 bytes each is 3872 bytes.
-            badgeBuffer = new byte[44 * 44 * 2];
+            badgeBuffer = new byte[BADGE_WIDTH * BADGE_HEIGH * 2];
 
             // A dialog of its own: the File menu's dialog would keep the picture types.
             var odlg = new OpenFileDialog();
@@ -719,7 +719,7 @@ namespace DisplayConfigure
                 {                    
                     using (var imgFile = Image.FromFile(odlg.FileName))
                     // The image is stretched to 44 × 44 without keeping its aspect ratio.
-                    using (var imgToResize = resizeImage(imgFile, new Size(44, 44)))
+                    using (var imgToResize = resizeImage(imgFile, new Size(BADGE_WIDTH, BADGE_HEIGH)))
                         this.badge = new Bitmap(imgToResize);
                 }
                 catch (Exception ex)
@@ -744,7 +744,7 @@ namespace DisplayConfigure
             
             try
             {
-                badgeBuffer = new byte[44 * 44 * 2];
+                badgeBuffer = new byte[BADGE_WIDTH * BADGE_HEIGH * 2];
 
                 int badgeN = (int)this.seBadge.Value;
 
@@ -770,9 +770,9 @@ namespace DisplayConfigure
                     // With no badge loaded, all-zero pixel data is sent.
                     if (badge != null)
                     {
-                        for (int y = 0; y < 44; y++)
+                        for (int y = 0; y < BADGE_HEIGH; y++)
                         {
-                            for (int x = 0; x < 44; x++)
+                            for (int x = 0; x < BADGE_WIDTH; x++)
                             {
                                 Color color = badge.GetPixel(x, y);
                                
@@ -781,13 +781,13 @@ namespace DisplayConfigure
                                 // green. The second holds the next 3 bits of green in bits 7–5 and
                                 // the top 5 bits of blue. Pure red (255,0,0) gives F8 00, and
                                 // white gives FF FF.
-                                badgeBuffer[y * (44 * 2) + (x * 2)] = (byte)((color.R & 0xf8) | ((color.G >> 5) & 0x07));
-                                badgeBuffer[y * (44 * 2) + (x * 2) + 1] = (byte)(((color.B >> 3)) | ((color.G & 0x1c) << 3));
+                                badgeBuffer[y * (BADGE_WIDTH * 2) + (x * 2)] = (byte)((color.R & 0xf8) | ((color.G >> 5) & 0x07));
+                                badgeBuffer[y * (BADGE_WIDTH * 2) + (x * 2) + 1] = (byte)(((color.B >> 3)) | ((color.G & 0x1c) << 3));
                             }
                         }
                     }
 
-                    cmdStr.Write(badgeBuffer, 0, 44 * 44 * 2);
+                    cmdStr.Write(badgeBuffer, 0, BADGE_WIDTH * BADGE_HEIGH * 2);
 
                     Write(cmdStr.ToArray());
                     
@@ -824,18 +824,18 @@ namespace DisplayConfigure
                 log(SEPARATOR);
                 log("Read badge {0}", badgeN);
                 driver.Purge(device);
-                badge565 = (new Bitmap(44, 44, PixelFormat.Format32bppArgb));
+                badge565 = (new Bitmap(BADGE_WIDTH, BADGE_HEIGH, PixelFormat.Format32bppArgb));
                 Application.DoEvents();                
-                badgeBuffer = new byte[44 * 44 * 2];
+                badgeBuffer = new byte[BADGE_WIDTH * BADGE_HEIGH * 2];
                 driver.Write(device, Encoding.Default.GetBytes($"BADGE_READ_{badgeN.ToString("D2")}"));
-                var rbuff = Read(44 * 44 * 2, true);
+                var rbuff = Read(BADGE_WIDTH * BADGE_HEIGH * 2, true);
                 
                 var bytesRead = rbuff != null ? rbuff.Length : 0;
                 // A short reply is logged but not treated as fatal. Any bytes that did not arrive
                 // stay zero in badgeBuffer.
-                if (bytesRead < (44 * 44 * 2))
+                if (bytesRead < (BADGE_WIDTH * BADGE_HEIGH * 2))
                 {
-                    log(Strings.FormatScreenshotError, badgeN, bytesRead, (44 * 44 * 2));
+                    log(Strings.FormatScreenshotError, badgeN, bytesRead, (BADGE_WIDTH * BADGE_HEIGH * 2));
                 }
                 
                 if (rbuff != null) Array.Copy(rbuff, 0, badgeBuffer, 0, bytesRead);
@@ -844,7 +844,7 @@ namespace DisplayConfigure
                 // The device sends each pixel high byte first, but the pixels are taken
                 // little-endian below, so every byte pair is exchanged. This is the mirror of
                 // the packing in butSaveBudge_Click.
-                for (int i = 0; i < 44*44; i++)
+                for (int i = 0; i < BADGE_WIDTH * BADGE_HEIGH; i++)
                 {
                     byte d = badgeBuffer[i * 2];
                     badgeBuffer[i * 2] = badgeBuffer[i * 2 + 1];
@@ -856,10 +856,10 @@ namespace DisplayConfigure
                 // Mono's GDI+ can neither lock nor draw a Format16bppRgb565 bitmap (and Mono's label
                 // shows no 24-bit one), so each RGB565 pixel is widened into the 32-bit one, its top
                 // bits repeated into the low bits as GDI+ does: F8 00 gives pure red, FF FF white.
-                for (int i = 0; i < 44 * 44; i++)
+                for (int i = 0; i < BADGE_WIDTH * BADGE_HEIGH; i++)
                 {
                     int c = badgeBuffer[i * 2] | badgeBuffer[i * 2 + 1] << 8;
-                    badge565.SetPixel(i % 44, i / 44, Color.FromArgb((c >> 8 & 0xF8) | c >> 13, (c >> 3 & 0xFC) | (c >> 9 & 3), (c << 3 & 0xF8) | (c >> 2 & 7)));
+                    badge565.SetPixel(i % BADGE_WIDTH, i / BADGE_WIDTH, Color.FromArgb((c >> 8 & 0xF8) | c >> 13, (c >> 3 & 0xFC) | (c >> 9 & 3), (c << 3 & 0xF8) | (c >> 2 & 7)));
                 }
                                 
                 this.badge = badge565;
@@ -1215,7 +1215,7 @@ namespace DisplayConfigure
             else
             {
                 counter++;
-                label1.Text = "Procedures Run: " + this.counter.ToString();
+                labDEVICE_TYPE.Text = "Procedures Run: " + this.counter.ToString();
             }
         }
 
@@ -1320,7 +1320,7 @@ namespace DisplayConfigure
                     // session and re-enables the driver choice.
                     if (lbDEVICES.Items.Count == 0 | bClose)
                     {
-                        this.label1.Text = "";
+                        this.labDEVICE_TYPE.Text = "";
                         if (Program.IsDeviceOpen)
                         {                            
                             btnCLOSE_Click(null, null);

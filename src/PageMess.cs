@@ -223,30 +223,30 @@ namespace DisplayConfigure
 			for (int n = 0; n < MESSAGE_MAX; ++n)
 			{
 				MesItem mess = new MesItem();
-				byte[] b4 = new byte[64];
+				byte[] fieldBytes = new byte[64];
 				mess.Type_Param = ms.ReadByte();
 				mess.Sub_Param = ms.ReadByte();
 				mess.Type_Design = ms.ReadByte();
 				mess.Align = ms.ReadByte();
-				ms.Read(b4, 0, 4);
-				mess.Scale_min = BitConverter.ToSingle(b4, 0);
-				ms.Read(b4, 0, 4);
-				mess.Scale_max = BitConverter.ToSingle(b4, 0);
+				ms.Read(fieldBytes, 0, 4);
+				mess.Scale_min = BitConverter.ToSingle(fieldBytes, 0);
+				ms.Read(fieldBytes, 0, 4);
+				mess.Scale_max = BitConverter.ToSingle(fieldBytes, 0);
 				mess.Porog = ms.ReadByte();
-				ms.Read(b4, 0, 1);
+				ms.Read(fieldBytes, 0, 1);
 				// Bits 0–1 carry the condition and bit 7 the "show on top" flag; bits 2–6 are
 				// dropped.
-				mess.Condition = b4[0] & 0x3;
-				mess.ShowUp = (b4[0] & 0x80) == 0x80;
+				mess.Condition = fieldBytes[0] & 0x3;
+				mess.ShowUp = (fieldBytes[0] & 0x80) == 0x80;
 				mess.Sound = ms.ReadByte();
 				mess.Reserve = ms.ReadByte();
 				// The byte in the Reserve slot is the high part of Sub_Param, e.g. low byte 44
 				// with Reserve 1 gives 300; Reserve itself keeps the raw byte.
 				mess.Sub_Param += mess.Reserve * 256;
-				ms.Read(b4, 0, 64);
+				ms.Read(fieldBytes, 0, 64);
 				// Text is decoded as code page 1251 whatever the system's default code page is. The
 				// zero bytes that pad it go too (Trim() keeps them).
-				mess.Message = cp1251.GetString(b4).Trim('\0').Trim();
+				mess.Message = cp1251.GetString(fieldBytes).Trim('\0').Trim();
 				items.Add(mess);
 			}
 			bsMess.DataSource = null;
