@@ -58,8 +58,8 @@ namespace DisplayConfigure
         public List<ParItem> items = new List<ParItem>();
 
         /// <summary>
-        /// ParATDM, told through CountersChanged when the parameters of this screen change, since that may
-        /// switch its counters group on or off. Known from the first DataLoad.
+        /// ParATDM, told through CountersChanged when the parameters of this screen change, since
+        /// that may switch its counters group on or off. Known from the first DataLoad.
         /// </summary>
         private Interface_Counters counters;
 
