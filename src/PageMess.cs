@@ -277,7 +277,7 @@ namespace DisplayConfigure
 
 				if (bufferResponse == null)
 				{
-					log(Strings.FormatResponse, new object[0]);
+					log(Strings.FormatResponse, new object[] { "NULL" });
 				}
 				else
 				{

@@ -216,7 +216,7 @@ namespace DisplayConfigure
                 // The device confirms with exactly 4 bytes. A reply of any other length is logged
                 // as text.
                 bufferResponse = Read(4);
-                if (bufferResponse == null) log(Strings.FormatResponse);
+                if (bufferResponse == null) log(Strings.FormatResponse, "NULL");
                 else
                 {
                     if (bufferResponse.Length == 4)

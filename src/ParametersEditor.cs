@@ -370,7 +370,7 @@ namespace DisplayConfigure
 
                 // Any 4-byte reply counts as confirmation; its content is not checked.
                 answer = Read(4);
-                if (answer == null) log(Strings.FormatResponse);
+                if (answer == null) log(Strings.FormatResponse, "NULL");
                 else
                 {
                     if (answer.Length == 4)

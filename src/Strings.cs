@@ -397,13 +397,12 @@ namespace DisplayConfigure {
         }
         
         /// <summary>
-        ///   Ищет локализованную строку, похожую на Ответ: {0}&lt;{1}&gt;.
+        ///   Ищет локализованную строку, похожую на Ответ: &lt;{0}&gt;.
         /// </summary>
         internal static string FormatResponseConfirmed {
-            // This pattern has two slots, and {1} sits in angle brackets right after {0}. For
-            // example, arguments "OK" and 5 give "...: OK<5>". With only one argument,
-            // string.Format throws FormatException because {1} has nothing to fill it. A
-            // translation may move {0} and {1} but must not add {2}.
+            // This pattern has one slot, {0}, in angle brackets: the length of the confirming
+            // reply, the one value that callers give. For example, 4 gives "...: <4>". A
+            // translation may move {0} but must not add {1}.
             get {
                 return ResourceManager.GetString("FormatResponseConfirmed", resourceCulture);
             }

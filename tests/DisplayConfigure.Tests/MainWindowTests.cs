@@ -79,6 +79,14 @@ namespace DisplayConfigure.Tests
                 app.Click("btnREAD_ALL_Click");
                 app.WaitForLog(Strings.Completed, from);
                 Assert.Contains(writing, app.Log.Substring(from));
+
+                app.Do(() => app.Get<TextEdit>("txPASS").Text = "1234");
+                from = app.Log.Length;
+                app.Click("btnWRITE_ALL_Click");
+                app.WaitForLog(Strings.Completed, from);
+                string written = app.Log.Substring(from);
+                Assert.DoesNotContain(Strings.FormatException.Substring(0, Strings.FormatException.IndexOf('{')), written);
+                Assert.Contains(string.Format(Strings.FormatResponseConfirmed, 4), written);
             }
         }
 
